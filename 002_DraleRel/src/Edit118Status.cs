@@ -37,7 +37,7 @@ namespace DraleRel
             {
                 try
                 {
-                    MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                    MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     string sql = "Select * from Customers118 Where RecId=@RecId";
                     MySqlCommand comm = new MySqlCommand(sql, conn);
                     comm.Parameters.AddWithValue("@RecId", RecId);
@@ -87,7 +87,7 @@ namespace DraleRel
             try
             {
                 Application.DoEvents();
-                MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                 string sql = "Update Customers118 Set Status=@Status Where RecId=@RecId; ";
                 MySqlCommand comm = new MySqlCommand(sql, conn);
                 // If no status is selected, SelectedItem is null and this line throws. The error

@@ -889,7 +889,7 @@ namespace DraleRel
 				// LoadCustomer is called. Otherwise every tab stays empty and no error is shown.
 				if (Id > 0)
 				{
-					MySqlConnection sqlcon = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+					MySqlConnection sqlcon = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 					string scom = "Select RecId,FileNo,Name0,UyapChecked" + ",MerNisHtml,SgkHtml,EgmHtml,EgmMahHtml,SafahatHtml,UyapCheckResult,UyapCheckedDate" + " from Customers Where RecId=@RecId";
 					MySqlCommand cmd = new MySqlCommand(scom, sqlcon);
 					cmd.Parameters.AddWithValue("@RecId", Id);
@@ -958,7 +958,7 @@ namespace DraleRel
 			{
 				if (Id > 0)
 				{
-					MySqlConnection sqlcon = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+					MySqlConnection sqlcon = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 					// The self-assignment keeps the SET clause valid when no box is ticked, so
 					// optional columns can always be appended with a leading comma. With nothing
 					// ticked, the statement changes no column.

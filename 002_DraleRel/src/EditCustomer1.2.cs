@@ -126,7 +126,7 @@ namespace DraleRel
             {
                 // Cleared first so that loading again does not duplicate the groups.
                 ddlGroup.Properties.Items.Clear();
-                MySqlConnection con = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+                MySqlConnection con = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                 string sqlStr = "Select GroupId, GroupName FROM Groups";
                 MySqlCommand cmd = new MySqlCommand(sqlStr, con);
 

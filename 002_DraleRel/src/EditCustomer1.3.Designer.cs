@@ -37,7 +37,7 @@ namespace DraleRel
                         this.txtBarkod.ReadOnly = false;
                         this.txtFileStatus.Enabled = false;
                     }
-                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var text = "Select * from Customers Where RecId=@RecId";
                     MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand(text, connection);
                     cmd.Parameters.AddWithValue("@RecId", this.Id);
@@ -287,7 +287,7 @@ namespace DraleRel
             {
                 if (this.Id > 0)
                 {
-                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var text = "";
                     if (this.chkShowNotes0.Checked)
                     {
@@ -340,7 +340,7 @@ namespace DraleRel
             {
                 if (this.Id > 0)
                 {
-                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var cmdText = "Select * from CustomerPromises Where CustomerId=@RecId Order by CreatedDate Desc";
                     MySql.Data.MySqlClient.MySqlDataAdapter objDataAdapter = new MySql.Data.MySqlClient.MySqlDataAdapter(cmdText, connection);
                     objDataAdapter.SelectCommand.Parameters.AddWithValue("@RecId", this.Id);

@@ -41,7 +41,7 @@ namespace DraleRel
                 {
                     // Connection Timeout is in seconds, so an unreachable server can hold the
                     // dialog for about a minute before the catch below reports it.
-                    var con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    var con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     // CreatedDate=CreatedDate assigns the column to itself. It keeps the SET list
                     // non-empty when nothing changed, and it lets every optional fragment below
                     // start with a comma.
@@ -391,7 +391,7 @@ namespace DraleRel
                 {
 
                     // The new record gets the same connection settings as the update branch.
-                    var con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    var con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     // Two statements are sent in one command. ExecuteScalar returns the first
                     // column of the first row, which is the LAST_INSERT_ID() result on this
                     // connection. FileStatus2 and UyapChecked are not in the column list, so a new

@@ -37,7 +37,7 @@ public partial class EditCustomer1 : Form
                     MessageBox.Show("Geçersiz Sonraki Arama Tarihi", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=DB_PASSWORD;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
+                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=asistan_db;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
                 string query;
                 MySqlCommand cmd;
                 query = "INSERT INTO CustomerNotes(CustomerId,FileAccount,Agent,AgentNumber,Phone,Note,Status,IsPhoneCall,NoteType) Values(@CustomerId,@FileAccount,@Agent,@AgentNumber,@Phone,@Note,@Status,1,0)";
@@ -127,7 +127,7 @@ public partial class EditCustomer1 : Form
             }
             if (Id > 0)
             {
-                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=DB_PASSWORD;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
+                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=asistan_db;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
 
 
                 string query = "INSERT INTO CustomerPromises(CustomerId,Agent,AgentNumber,PromiseDate,PromiseValue) Values(@CustomerId,@Agent,@AgentNumber,@PromiseDate,@PromiseValue)";
@@ -225,7 +225,7 @@ public partial class EditCustomer1 : Form
             {
                 btnOk2.Enabled = false;
                 // Limit Kontrolü
-                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=DB_PASSWORD;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
+                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=asistan_db;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
                 var cmd = new MySqlCommand("SELECT QueryLimit-QueryCount FROM CrmUsers where UserId=@UserId", _MySqlConnection);
                 cmd.Parameters.AddWithValue("@UserId", publicitems.AgentNumber);
 
@@ -409,7 +409,7 @@ public partial class EditCustomer1 : Form
         try
         {
             {
-                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=DB_PASSWORD;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
+                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=asistan_db;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
 
                 var _MySqlDataAdapter = new MySqlDataAdapter("Select *,Case When Status=0 Then 'Görüşülmedi'  When Status=1 Then 'Kendisi'  When Status=2 Then 'İsim Benzerliği' When Status=3 Then 'Aranmayacak' When Status=4 Then 'Yakını' End as Status2 from Customers118 Where CustomerId=@RecId Order by CreatedDate Desc", _MySqlConnection);
                 _MySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@RecId", Id);
@@ -438,7 +438,7 @@ public partial class EditCustomer1 : Form
         try
         {
             {
-                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=DB_PASSWORD;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
+                var _MySqlConnection = new MySqlConnection(string.Format("server={0};user=asistan;database=phonebook;port={1};Connection Timeout=60;password=asistan_db;Character Set=latin5", DraleRel.Properties.Settings.Default.ServerIp, DraleRel.Properties.Settings.Default.SqlServerPort));
 
                 string query = "Update Customers Set LastQueryDate=NOW() Where RecId=@RecId";
                 var cmd = new MySqlCommand(query, _MySqlConnection);

@@ -33,7 +33,7 @@ public partial class EditCustomer1 : Form
 			if (!string.IsNullOrEmpty(kimlikNo) && sorgulanacakOperatorler.Count > 0)
 			{
 				btnOk3.Enabled = false;
-				var con = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+				var con = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 				var cmd = new MySqlCommand("SELECT GsmByTcknLimit-GsmByTcknCount FROM CrmUsers where UserId=@UserId", con);
 				cmd.Parameters.AddWithValue("@UserId", publicitems.AgentNumber);
 				con.Open();
@@ -141,7 +141,7 @@ public partial class EditCustomer1 : Form
 	{
 		try
 		{
-			var objConn = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+			var objConn = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 			string txt = "Select *,Case When Status=0 Then 'Görüşülmedi'  When Status=1 Then 'Kendisi'  When Status=2 Then 'İsim Benzerliği' When Status=3 Then 'Aranmayacak' When Status=4 Then 'Yakını' End as Status2 from CustomersGsmByTc Where CustomerId=@RecId Order by CreatedDate Desc";
 			var da = new MySqlDataAdapter(txt, objConn);
 			da.SelectCommand.Parameters.AddWithValue("@RecId", Id);
@@ -178,7 +178,7 @@ public partial class EditCustomer1 : Form
 		{
 			foreach (string index in Arrays)
 			{
-				var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+				var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 				// The NOT EXISTS guard skips a phone this customer already has, so ExecuteNonQuery
 				// returns 0 and the duplicate is not counted. New rows start with Status 0, the
 				// first label in the grid query.

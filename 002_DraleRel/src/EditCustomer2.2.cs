@@ -226,7 +226,7 @@ private void LoadGroups()
         MySqlConnection mySqlConnection = new MySqlConnection(
             "server=" + Properties.Settings.Default.ServerIp + 
             ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort +
-            ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+            ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
 
         string cmdText = "Select GroupId, GroupName FROM Groups";
         MySqlCommand mySqlCommand = new MySqlCommand(cmdText, mySqlConnection);

@@ -46,7 +46,7 @@ namespace DraleRel
 
                     // latin5 is MySQL's Turkish character set. The "kapalı"/"infaz" checks rely on
                     // status text arriving in it intact.
-                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     string query = "Select * from Customers Where RecId=@RecId";
                     var command = new MySqlCommand(query, connection);
                     command.Parameters.AddWithValue("@RecId", Id);
@@ -332,7 +332,7 @@ namespace DraleRel
             {
                 if (Id > 0)
                 {
-                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     string query = "";
                     var statusStr = "";
                     // Each ticked box adds its NoteType digit to the IN list. Example: ticking 0
@@ -396,7 +396,7 @@ namespace DraleRel
             {
                 if (Id > 0)
                 {
-                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     string query = "Select * from CustomerPromises Where CustomerId=@RecId Order by CreatedDate Desc";
                     var adapter = new MySqlDataAdapter(query, connection);
                     adapter.SelectCommand.Parameters.AddWithValue("@RecId", Id);

@@ -27,7 +27,7 @@ namespace DraleRel
                 {
                     if (Id > 0)
                     {
-                        var conn2 = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                        var conn2 = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                         string text2 = "Update Customers set CreatedDate=CreatedDate";
                         if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(GroupId, ddlGroup.SelectedItem, true)))
                         {
@@ -409,7 +409,7 @@ namespace DraleRel
                     }
                     else
                     {
-                        var conn3 = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                        var conn3 = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                         string text4 = "INSERT INTO Customers(GroupId,FileNo,EsasNo,IcraDairesi,FileAccount,FileDate,FileType,FileStatus,FileStatus2,Phone0,Phone1,Phone2,Name0,Phone3,Name3,Phone4,Name4,Phone5,Name5,Note,Agent,Total,City,TcNo,BirthDate,FatherName,MotherName,Barkod,TebligatDurumu,TebligatTarihi,EkAlan1,EkAlan2,EkAlan3) Values(@GroupId,@FileNo,@EsasNo,@IcraDairesi,@FileAccount,@FileDate,@FileType,@FileStatus,@FileStatus2,@Phone0,@Phone1,@Phone2,@Name0,@Phone3,@Name3,@Phone4,@Name4,@Phone5,@Name5,@Note,@Agent,@Total,@City,@TcNo,@BirthDate,@FatherName,@MotherName,@Barkod,@TebligatDurumu,@TebligatTarihi,@EkAlan1,@EkAlan2,@EkAlan3); Select LAST_INSERT_ID();";
                         
                         var mySqlCommand4 = new MySqlCommand(text4, conn3);

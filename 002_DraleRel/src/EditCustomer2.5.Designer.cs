@@ -29,7 +29,7 @@ namespace DraleRel
                 Application.DoEvents();
                 if (Id > 0)
                 {
-                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var insertSQL = "INSERT INTO CustomerNotes(CustomerId,FileAccount,Agent,AgentNumber,Note,NoteType,Status,Status2,Phone,CdrId,CampaingId) Values(@CustomerId,@FileAccount,@Agent,@AgentNumber,@Note,@NoteType,@Status,@Status2,@Phone,(Select uniqueid From asteriskcdrdb.cdr Where src=@src and dst=@dst and calldate>=CURDATE() limit 1),@CampaingId)";
                     var befehl = new MySqlCommand(insertSQL, connection);
                     befehl.Parameters.AddWithValue("@CustomerId", Id);
@@ -133,7 +133,7 @@ namespace DraleRel
                 Application.DoEvents();
                 if (Id > 0)
                 {
-                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var insertSQL = "INSERT INTO CustomerPromises(CustomerId,Agent,AgentNumber,PromiseDate,PromiseValue,CampaingId) Values(@CustomerId,@Agent,@AgentNumber,@PromiseDate,@PromiseValue,@CampaingId)";
                     var befehl = new MySqlCommand(insertSQL, connection);
                     befehl.Parameters.AddWithValue("@CustomerId", Id);
@@ -321,7 +321,7 @@ namespace DraleRel
                 if (!string.IsNullOrEmpty(txtName.Text.Trim()) && (!string.IsNullOrEmpty(txtSurname.Text.Trim()) || Operators.CompareString(ddlType.SelectedItem.ToString(), "PERSON", true) != 0) && !string.IsNullOrEmpty(ddlSehir.SelectedItem.ToString()))
                 {
                     btnOk2.Enabled = false;
-                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var commandx = new MySqlCommand("SELECT QueryLimit-QueryCount FROM CrmUsers where UserId=@UserId", connection);
                     commandx.Parameters.AddWithValue("@UserId", publicitems.AgentNumber);
                     connection.Open();
@@ -450,7 +450,7 @@ namespace DraleRel
         {
             try
             {
-                MySqlConnection connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<DB_PASSWORD>;Character Set=latin5");
+                MySqlConnection connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                 string stringQuery = "Select *,Case When Status=0 Then 'Görüşülmedi'  When Status=1 Then 'Kendisi'  When Status=2 Then 'İsim Benzerliği' When Status=3 Then 'Aranmayacak' When Status=4 Then 'Yakını' End as Status2 from Customers118 Where CustomerId=@RecId Order by CreatedDate Desc";
                 MySqlDataAdapter dataadapter = new MySqlDataAdapter(stringQuery, connection);
                 dataadapter.SelectCommand.Parameters.AddWithValue("@RecId", Id);

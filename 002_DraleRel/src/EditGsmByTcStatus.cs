@@ -33,7 +33,7 @@ namespace DraleRel
             {
                 try
                 {
-                    MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+                    MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     string strSql = "Select * from CustomersGsmByTc Where RecId=@RecId";
                     MySqlCommand cmd = new MySqlCommand(strSql, conn);
                     cmd.Parameters.AddWithValue("@RecId", RecId);
@@ -80,7 +80,7 @@ namespace DraleRel
             try
             {
                 Application.DoEvents();
-                MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+                MySqlConnection conn = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                 string strsql = "Update CustomersGsmByTc Set Status=@Status Where RecId=@RecId; ";
                 MySqlCommand cmd = new MySqlCommand(strsql, conn);
                 // SelectedItem is null when the record had no matching status and the user picked

@@ -38,7 +38,7 @@ namespace DraleRel
             {
                 try
                 {
-                    var SqlCnn = new MySqlConnection(@"server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    var SqlCnn = new MySqlConnection(@"server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var SqlCmd = new MySqlCommand();
                     string strSQL = "Select * from CustomerNotes Where RecId=@RecId";
                     var SqlDataReader = default(MySqlDataReader);
@@ -116,7 +116,7 @@ namespace DraleRel
             {
                 // Lets pending window messages run before the blocking database call.
                 Application.DoEvents();
-                var SqlCnn = new MySqlConnection(@"server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                var SqlCnn = new MySqlConnection(@"server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                 var SqlCmd = new MySqlCommand();
                 // Only the note text is written. Type, author and SMS fields stay as loaded.
                 string strSQL = "Update CustomerNotes Set Note=@Note Where RecId=@RecId; ";

@@ -18,7 +18,7 @@ namespace DraleRel
             {
                 try
                 {
-                    var connection = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                    var connection = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     var cmd = new MySqlCommand("SELECT UserId FROM CrmUsers where Password=@Password and UserId=@UserId", connection);
                     cmd.Parameters.AddWithValue("@UserId", txtName.Text);
                     cmd.Parameters.AddWithValue("@Password", txtPassword.Text);

@@ -120,7 +120,7 @@ namespace DraleRel
                 // The list is cleared first, so a failed or empty status query leaves it empty and
                 // LoadStatus falls back to its built-in list.
                 publicitems.FileStatusDb = "";
-                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5"))
+                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5"))
                 {
                     MySqlCommand cmd2 = new MySqlCommand("SELECT * FROM StatusMessages order by StatusName", connection);
                     connection.Open();
@@ -142,7 +142,7 @@ namespace DraleRel
 
             try
             {
-                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5"))
+                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5"))
                 {
                     MySqlCommand cmd2 = new MySqlCommand("SELECT * FROM CrmSettings", connection);
                     connection.Open();
@@ -213,7 +213,7 @@ namespace DraleRel
             // this row.
             try
             {
-                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5"))
+                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5"))
                 {
                     MySqlCommand cmd2 = new MySqlCommand("SELECT * FROM CrmUsers Where UserId=@UserId", connection);
                     cmd2.Parameters.AddWithValue("@UserId", publicitems.AgentNumber);
@@ -312,7 +312,7 @@ namespace DraleRel
 
                 }
 
-                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5"))
+                using (MySqlConnection connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5"))
                 {
                     string sql = "";
                     if (!string.IsNullOrEmpty(txtFilterFileNo.Text))

@@ -58,7 +58,7 @@ namespace DraleRel
                                         SQL = "Select RecId, Name0  FROM Customers Where (Phone0 = @PhoneNumber or Phone1 = @PhoneNumber or Phone2 = @PhoneNumber or Phone3 = @PhoneNumber or Phone4 = @PhoneNumber or Phone5 = @PhoneNumber) Limit 5";
                                     }
 
-                                    MySqlConnection db = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=<db-password>;Character Set=latin5");
+                                    MySqlConnection db = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                                     MySqlCommand dbCmd = new MySqlCommand(SQL, db);
                                     dbCmd.Parameters.AddWithValue("@PhoneNumber", PhoneNumber);
                                     // @PhoneNumber2 is always added, even when the shorter SQL

@@ -347,7 +347,7 @@ namespace DraleRel
                                             // source and destination pair. At most one row comes
                                             // back because of "limit 1".
                                             _QUERY = "Select uniqueid From asteriskcdrdb.cdr Where src=@src and dst=@dst and calldate>=CURDATE() order by calldate desc limit 1";
-                                            _connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+                                            _connection = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                                             command = new MySqlCommand(_QUERY, _connection);
                                             _connection.Open();
                                             // For outgoing calls the agent is the source. For
@@ -387,7 +387,7 @@ namespace DraleRel
                                             MySqlConnection _connection2;
                                             MySqlCommand command2;
                                             _QUERY2 = "update asteriskcdrdb.cdr set hangupside = @kapatan Where uniqueid = @uniqueid";
-                                            _connection2 = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=DB_PASSWORD_PLACEHOLDER;Character Set=latin5");
+                                            _connection2 = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                                             command2 = new MySqlCommand(_QUERY2, _connection2);
                                             command2.Parameters.AddWithValue("@kapatan", KimKapatti == Kapatan.Customer ? 1 : 2);
                                             command2.Parameters.AddWithValue("@uniqueid", _uniqueid);

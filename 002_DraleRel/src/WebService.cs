@@ -145,7 +145,7 @@ namespace DraleRel
         public string GetLastCdr(string src, int dst)
         {
             string Userfield = "";
-            MySqlConnection con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=asteriskcdrdb;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+            MySqlConnection con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=asteriskcdrdb;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
             try
             {
                 con.Open();
@@ -179,7 +179,7 @@ namespace DraleRel
         /// </summary>
         public void SetUserStatus(string Status, int StatusId, int LoopTime, bool FirstTick)
         {
-            MySqlConnection con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+            MySqlConnection con = new MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
             try
             {
                 con.Open();

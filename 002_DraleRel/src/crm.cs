@@ -34,7 +34,7 @@ namespace DraleRel
                 if (!String.IsNullOrEmpty(FileNo.Trim()) && System.Globalization.CultureInfo.CurrentCulture.CompareInfo.Compare(Properties.Settings.Default.CrmByCustomerNo, "True", System.Globalization.CompareOptions.IgnoreCase | System.Globalization.CompareOptions.IgnoreKanaType | System.Globalization.CompareOptions.IgnoreWidth) == 0)
                 {
 
-                    MySql.Data.MySqlClient.MySqlConnection conn = new MySql.Data.MySqlClient.MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=YOUR_DB_PASSWORD;Character Set=latin5");
+                    MySql.Data.MySqlClient.MySqlConnection conn = new MySql.Data.MySqlClient.MySqlConnection("server=" + Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                     MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("Select FileAccount from Customers where FileNo=@FileNo Limit 1 ", conn);
                     cmd.Parameters.AddWithValue("@FileNo", FileNo.Trim());
                     conn.Open();

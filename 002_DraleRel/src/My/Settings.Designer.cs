@@ -1,4 +1,4 @@
-namespace DraleRel.My {
+namespace DraleRel.Properties {
     
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.9.0.0")]
@@ -15,9 +15,9 @@ namespace DraleRel.My {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public string AlwaysTop {
+        public bool AlwaysTop {
             get {
-                return ((string)(this["AlwaysTop"]));
+                return ((bool)(this["AlwaysTop"]));
             }
             set {
                 this["AlwaysTop"] = value;
