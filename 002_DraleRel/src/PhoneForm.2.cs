@@ -28,7 +28,8 @@ namespace DraleRel
         {
             Agent = 1,
             Aksiyon = 2,
-            Crm = 3
+            Crm = 3,
+            Customer = 4
         }
 
         private void buttonPickUp_Click(object sender, EventArgs e)

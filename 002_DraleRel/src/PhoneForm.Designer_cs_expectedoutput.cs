@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 
 namespace DraleRel
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
     public partial class PhoneForm : System.Windows.Forms.Form
     {
         /// <summary>
@@ -11,7 +10,6 @@ namespace DraleRel
         /// writing the field directly leaves the new control with no handlers and the old one still
         /// wired to this form.
         /// </summary>
-        private NumericTextbox _labelDialingNumber;
         /// <summary>
         /// This property is internal while the keypad buttons are private. Code elsewhere in the
         /// assembly can replace the dialing box through this setter, and its three handlers move to
@@ -57,7 +55,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _buttonDial;
 
         internal CustomButton buttonDial
         {
@@ -83,7 +80,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button10;
 
         private CustomButton button10
         {
@@ -115,7 +111,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button11;
 
         private CustomButton button11
         {
@@ -142,7 +137,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button12;
 
         private CustomButton button12
         {
@@ -169,7 +163,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button7;
 
         private CustomButton button7
         {
@@ -196,7 +189,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button8;
 
         private CustomButton button8
         {
@@ -223,7 +215,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button9;
 
         private CustomButton button9
         {
@@ -250,7 +241,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button4;
 
         private CustomButton button4
         {
@@ -277,7 +267,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button5;
 
         private CustomButton button5
         {
@@ -304,7 +293,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button6;
 
         private CustomButton button6
         {
@@ -331,7 +319,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button3;
 
         private CustomButton button3
         {
@@ -358,7 +345,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button2;
 
         private CustomButton button2
         {
@@ -385,7 +371,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _button1;
 
         private CustomButton button1
         {
@@ -412,7 +397,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _buttonHold;
 
         private CustomButton buttonHold
         {
@@ -435,7 +419,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.LinkLabel _labelUserStatus;
 
         internal System.Windows.Forms.LinkLabel labelUserStatus
         {
@@ -460,7 +443,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _buttonTransfer;
 
         private CustomButton buttonTransfer
         {
@@ -488,7 +470,6 @@ namespace DraleRel
         /// directly, but a slow tick freezes the form. The same holds for tmrBuddies, tmrregister
         /// and tmrStatus.
         /// </summary>
-        private System.Windows.Forms.Timer _tmr;
 
         internal System.Windows.Forms.Timer tmr
         {
@@ -513,7 +494,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.LinkLabel _labelCalls;
 
         internal System.Windows.Forms.LinkLabel labelCalls
         {
@@ -536,7 +516,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.Timer _tmrBuddies;
 
         internal System.Windows.Forms.Timer tmrBuddies
         {
@@ -559,7 +538,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnTransferCancel;
 
         internal CustomButton btnTransferCancel
         {
@@ -582,7 +560,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnTransferDial;
 
         internal CustomButton btnTransferDial
         {
@@ -605,7 +582,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.TextBox _txtTransferNumber;
 
         internal System.Windows.Forms.TextBox txtTransferNumber
         {
@@ -630,7 +606,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnCancel;
 
         internal CustomButton btnCancel
         {
@@ -653,7 +628,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnAccept;
 
         internal CustomButton btnAccept
         {
@@ -676,7 +650,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.LinkLabel _lnkIdentifier;
 
         internal System.Windows.Forms.LinkLabel lnkIdentifier
         {
@@ -699,7 +672,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.Timer _tmrregister;
 
         internal System.Windows.Forms.Timer tmrregister
         {
@@ -722,7 +694,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.ToolStripMenuItem _CanSpy;
 
         internal System.Windows.Forms.ToolStripMenuItem CanSpy
         {
@@ -747,7 +718,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.ToolStripMenuItem _CanSpyPlus;
 
         internal System.Windows.Forms.ToolStripMenuItem CanSpyPlus
         {
@@ -770,7 +740,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.ListView _lstBuddies;
 
         internal System.Windows.Forms.ListView lstBuddies
         {
@@ -803,7 +772,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.ToolStripMenuItem _ToolStripMenuItem1;
 
         internal System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem1
         {
@@ -829,7 +797,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.LinkLabel _lnkSms;
 
         internal System.Windows.Forms.LinkLabel lnkSms
         {
@@ -852,7 +819,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.LinkLabel _lnkHelp;
 
         internal System.Windows.Forms.LinkLabel lnkHelp
         {
@@ -877,7 +843,6 @@ namespace DraleRel
             }
         }
 
-        private System.Windows.Forms.Timer _tmrStatus;
 
         internal System.Windows.Forms.Timer tmrStatus
         {
@@ -900,7 +865,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.SimpleButton _btnSearch;
 
         internal DevExpress.XtraEditors.SimpleButton btnSearch
         {
@@ -926,7 +890,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtAgent;
 
         internal DevExpress.XtraEditors.TextEdit txtAgent
         {
@@ -948,6 +911,228 @@ namespace DraleRel
                 if (_txtAgent is object)
                 {
                     _txtAgent.KeyDown += txtFilterFileNo_KeyDown;
+                }
+            }
+        }
+
+        internal DevExpress.XtraEditors.TextEdit txtPhone
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _txtPhone; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_txtPhone != null)
+                {
+                    _txtPhone.KeyDown -= txtFilterFileNo_KeyDown;
+                    _txtPhone.Enter -= txtPhone_Enter;
+                }
+
+                _txtPhone = value;
+                if (_txtPhone != null)
+                {
+                    _txtPhone.KeyDown += txtFilterFileNo_KeyDown;
+                    _txtPhone.Enter += txtPhone_Enter;
+                }
+            }
+        }
+
+        internal DevExpress.XtraEditors.TextEdit txtFilterName
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _txtFilterName; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_txtFilterName != null)
+                {
+                    _txtFilterName.KeyDown -= txtFilterFileNo_KeyDown;
+                    _txtFilterName.Enter -= txtFilterName_Enter;
+                }
+
+                _txtFilterName = value;
+                if (_txtFilterName != null)
+                {
+                    _txtFilterName.KeyDown += txtFilterFileNo_KeyDown;
+                    _txtFilterName.Enter += txtFilterName_Enter;
+                }
+            }
+        }
+
+        internal DevExpress.XtraEditors.TextEdit txtFilterFileNo
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _txtFilterFileNo; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_txtFilterFileNo != null)
+                {
+                    _txtFilterFileNo.KeyDown -= txtFilterFileNo_KeyDown;
+                    _txtFilterFileNo.Enter -= txtFilterFileNo_Enter;
+                }
+
+                _txtFilterFileNo = value;
+                if (_txtFilterFileNo != null)
+                {
+                    _txtFilterFileNo.KeyDown += txtFilterFileNo_KeyDown;
+                    _txtFilterFileNo.Enter += txtFilterFileNo_Enter;
+                }
+            }
+        }
+
+        internal DevExpress.XtraEditors.TextEdit txtFilterSurname
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _txtFilterSurname; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_txtFilterSurname != null)
+                {
+                    _txtFilterSurname.GotFocus -= txtFilterSurname_GotFocus;
+                    _txtFilterSurname.KeyDown -= txtFilterFileNo_KeyDown;
+                    _txtFilterSurname.Enter -= txtFilterSurname_Enter;
+                }
+
+                _txtFilterSurname = value;
+                if (_txtFilterSurname != null)
+                {
+                    _txtFilterSurname.GotFocus += txtFilterSurname_GotFocus;
+                    _txtFilterSurname.KeyDown += txtFilterFileNo_KeyDown;
+                    _txtFilterSurname.Enter += txtFilterSurname_Enter;
+                }
+            }
+        }
+
+        internal DevExpress.XtraGrid.Views.Grid.GridView dgvCustomers
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _dgvCustomers; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_dgvCustomers != null)
+                {
+                    _dgvCustomers.CustomColumnDisplayText -= dgvCustomers_CustomColumnDisplayText;
+                    _dgvCustomers.DoubleClick -= dgvCustomers_DoubleClick;
+                }
+
+                _dgvCustomers = value;
+                if (_dgvCustomers != null)
+                {
+                    _dgvCustomers.CustomColumnDisplayText += dgvCustomers_CustomColumnDisplayText;
+                    _dgvCustomers.DoubleClick += dgvCustomers_DoubleClick;
+                }
+            }
+        }
+
+        internal System.Windows.Forms.LinkLabel lnkHelp2
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _lnkHelp2; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_lnkHelp2 != null)
+                {
+                    _lnkHelp2.LinkClicked -= lnkHelp2_LinkClicked;
+                }
+
+                _lnkHelp2 = value;
+                if (_lnkHelp2 != null)
+                {
+                    _lnkHelp2.LinkClicked += lnkHelp2_LinkClicked;
+                }
+            }
+        }
+
+        internal System.Windows.Forms.ToolStripMenuItem HangupTheCall
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _HangupTheCall; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_HangupTheCall != null)
+                {
+                    _HangupTheCall.Click -= HangupTheCall_Click;
+                }
+
+                _HangupTheCall = value;
+                if (_HangupTheCall != null)
+                {
+                    _HangupTheCall.Click += HangupTheCall_Click;
+                }
+            }
+        }
+
+        internal System.Windows.Forms.ToolStripMenuItem OpenTheCustomer
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _OpenTheCustomer; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_OpenTheCustomer != null)
+                {
+                    _OpenTheCustomer.Click -= OpenTheCustomer_Click;
+                }
+
+                _OpenTheCustomer = value;
+                if (_OpenTheCustomer != null)
+                {
+                    _OpenTheCustomer.Click += OpenTheCustomer_Click;
+                }
+            }
+        }
+
+        internal System.Windows.Forms.ToolStripMenuItem StealTheCall
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _StealTheCall; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_StealTheCall != null)
+                {
+                    _StealTheCall.Click -= StealTheCall_Click;
+                }
+
+                _StealTheCall = value;
+                if (_StealTheCall != null)
+                {
+                    _StealTheCall.Click += StealTheCall_Click;
+                }
+            }
+        }
+
+        internal System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem2
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get { return _ToolStripMenuItem2; }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                if (_ToolStripMenuItem2 != null)
+                {
+                    _ToolStripMenuItem2.Click -= ToolStripMenuItem2_Click;
+                }
+
+                _ToolStripMenuItem2 = value;
+                if (_ToolStripMenuItem2 != null)
+                {
+                    _ToolStripMenuItem2.Click += ToolStripMenuItem2_Click;
                 }
             }
         }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DraleRel
+{
+    public class CustomPanel : Panel
+    {
+    }
+}

@@ -1,0 +1,82 @@
+// Stand-in for small pieces of the editor suite's DevExpress.Utils layer that the library's files
+// name: design-time categories, the universal type converter base, DPI scaling, SVG images,
+// localizers and a field lookup by name.
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+
+namespace DevExpress.Utils {
+    [AttributeUsage(AttributeTargets.All)]
+    public class DXCategoryAttribute : CategoryAttribute {
+        public DXCategoryAttribute(string category) : base(category) { }
+    }
+}
+
+namespace DevExpress.Utils.Design {
+    /// <summary>A type converter that lets a designer rebuild an object through one of its constructors.</summary>
+    public abstract class UniversalTypeConverter : TypeConverter {
+        protected virtual bool AllowBinaryType { get { return true; } }
+        protected virtual ConstructorInfo[] FilterConstructors(ConstructorInfo[] ctors) { return ctors; }
+    }
+}
+
+namespace DevExpress.Utils.DPI {
+    public partial class ScaleHelper {
+        public ScaleHelper(float scaleFactor) { ScaleFactor = scaleFactor; }
+        public float ScaleFactor { get; }
+        public int ScaleHorizontal(int value) { return (int)Math.Round(value * ScaleFactor); }
+    }
+}
+
+namespace DevExpress.Utils.Svg { public partial class SvgImage { } }
+
+namespace DevExpress.Utils.Helpers {
+    public static class NativeField<T> {
+        /// <summary>The instance field of T with the first of these names that exists.</summary>
+        public static FieldInfo Ensure(params string[] names) {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            FieldInfo field = names.Select(name => typeof(T).GetField(name, flags)).FirstOrDefault(f => f != null);
+            if(field == null) throw new MissingFieldException(typeof(T).FullName, names[0]);
+            return field;
+        }
+    }
+}
+
+namespace DevExpress.Utils.Filtering.Internal {
+    public interface IBaseCollectionValueViewModel {
+        string SelectAllName { get; }
+    }
+    public interface ICollectionValueViewModel : IBaseCollectionValueViewModel {
+        string BlanksName { get; }
+        bool? Blanks { get; }
+        bool IsInverted { get; }
+    }
+    public enum FilteringLocalizerStringId { Blanks }
+    public static class FilteringLocalizer {
+        public static string GetString(FilteringLocalizerStringId id) { return "(Blanks)"; }
+    }
+}
+
+namespace DevExpress.Utils.Extensions { static class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Serializing { static class NamespacePlaceholder { } }
+namespace DevExpress.XtraPrinting { static class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.SpellChecker { static class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Internal { static class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.EditorExceptions { static class NamespacePlaceholder { } }
+
+namespace DevExpress.XtraEditors.Controls {
+    public enum StringId { LookUpColumnDefaultName, FilterShowAll }
+
+    /// <summary>The editors' user-interface strings, in English.</summary>
+    public class Localizer {
+        public static Localizer Active { get; set; } = new Localizer();
+        public virtual string GetLocalizedString(StringId id) {
+            switch(id) {
+                case StringId.LookUpColumnDefaultName: return "Column";
+                case StringId.FilterShowAll: return "(Select All)";
+                default: return id.ToString();
+            }
+        }
+    }
+}
