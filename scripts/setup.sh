@@ -41,7 +41,7 @@ SQL
 # address in a URL against the certificate's DNS names, so 127.0.0.1 is one of those too.
 tls=/etc/dralerel-services
 hosts="api.callturk.com.tr tckn.barabut.com api.sorgu.example api.directory-query.example api2.smartmessage-engage.com sorgu.vipmesaj.com"
-mkdir -p "$tls"
+mkdir -p -m 700 "$tls"
 if [ ! -f "$tls/ca.crt" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=DraleRel Local CA" \
     -keyout "$tls/ca.key" -out "$tls/ca.crt" 2>/dev/null
@@ -69,7 +69,7 @@ done
 data=/var/lib/dralerel-services
 pidfile=/run/dralerel-services.pid
 mkdir -p "$data/update" "$data/recordings"
-dotnet build stubs/Services/Services.csproj -nologo -v q >/dev/null
+dotnet build stubs/Services/Services.csproj -nologo -v q
 dll="$PWD/stubs/Services/bin/Debug/net10.0/Services.dll"
 pid=$(cat "$pidfile" 2>/dev/null || true)
 cmdline=$( [ -n "$pid" ] && tr '\0' ' ' < "/proc/$pid/cmdline" 2>/dev/null || true)
