@@ -1,5 +1,3 @@
-using DraleRel.Src.Controls;
-using DraleRelCore.Src.Utility;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.VisualBasic;

@@ -390,12 +390,12 @@ public void Load118Citys()
 }
 
 /// <summary>
-/// Only an item whose ToString() equals "PERSON", ignoring case, shows the surname field. Every
+/// Only an item whose Value() equals "PERSON", ignoring case, shows the surname field. Every
 /// other type is treated as a corporation and labelled with a corporate name.
 /// </summary>
 private void ddlType_SelectedIndexChanged(object sender, EventArgs e)
 {
-    if (string.Compare(ddlType.SelectedItem.ToString(), 
+    if (string.Compare(((CmbItem2)ddlType.SelectedItem).Value(), 
                        "PERSON", 
                        CultureInfo.CurrentCulture, 
                        CompareOptions.IgnoreCase | CompareOptions.IgnoreWidth | CompareOptions.IgnoreKanaType) == 0)

@@ -1,10 +1,7 @@
 namespace DraleRel
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class EditCustomer2 : System.Windows.Forms.Form
     {
-        private DevExpress.XtraEditors.TextEdit _txtName4;
-
         internal DevExpress.XtraEditors.TextEdit txtName4
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -28,8 +25,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtFileNo;
 
         internal DevExpress.XtraEditors.TextEdit txtFileNo
         {
@@ -55,8 +50,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtTotal;
-
         internal DevExpress.XtraEditors.TextEdit txtTotal
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -80,8 +73,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnCall3;
 
         internal CustomButton btnCall3
         {
@@ -107,8 +98,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.DateEdit _txtBirthDate;
-
         internal DevExpress.XtraEditors.DateEdit txtBirthDate
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -132,8 +121,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtEsasNo;
 
         internal DevExpress.XtraEditors.TextEdit txtEsasNo
         {
@@ -159,8 +146,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnSms0;
-
         internal CustomButton btnSms0
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -184,8 +169,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtMotherName;
 
         internal DevExpress.XtraEditors.TextEdit txtMotherName
         {
@@ -211,8 +194,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnCall4;
-
         internal CustomButton btnCall4
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -236,8 +217,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnCall2;
 
         internal CustomButton btnCall2
         {
@@ -263,8 +242,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtFatherName;
-
         internal DevExpress.XtraEditors.TextEdit txtFatherName
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -288,8 +265,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtPhone1;
 
         internal DevExpress.XtraEditors.TextEdit txtPhone1
         {
@@ -315,8 +290,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtAgent;
-
         internal DevExpress.XtraEditors.TextEdit txtAgent
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -340,8 +313,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtIcraDairesi;
 
         internal DevExpress.XtraEditors.TextEdit txtIcraDairesi
         {
@@ -367,8 +338,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtPhone2;
-
         internal DevExpress.XtraEditors.TextEdit txtPhone2
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -392,8 +361,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtTcNo;
 
         internal DevExpress.XtraEditors.TextEdit txtTcNo
         {
@@ -419,8 +386,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtName0;
-
         internal DevExpress.XtraEditors.TextEdit txtName0
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -444,8 +409,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnCall1;
 
         internal CustomButton btnCall1
         {
@@ -471,8 +434,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtCity;
-
         internal DevExpress.XtraEditors.TextEdit txtCity
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -496,8 +457,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnCall0;
 
         internal CustomButton btnCall0
         {
@@ -523,8 +482,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtPhone0;
-
         internal DevExpress.XtraEditors.TextEdit txtPhone0
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -548,8 +505,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtPhone3;
 
         internal DevExpress.XtraEditors.TextEdit txtPhone3
         {
@@ -575,8 +530,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtName5;
-
         internal DevExpress.XtraEditors.TextEdit txtName5
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -600,8 +553,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtFileType;
 
         internal DevExpress.XtraEditors.TextEdit txtFileType
         {
@@ -627,8 +578,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnSms5;
-
         internal CustomButton btnSms5
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -652,8 +601,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.TextEdit _txtFileAccount;
 
         internal DevExpress.XtraEditors.TextEdit txtFileAccount
         {
@@ -679,8 +626,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtPhone4;
-
         internal DevExpress.XtraEditors.TextEdit txtPhone4
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -704,8 +649,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnSms4;
 
         internal CustomButton btnSms4
         {
@@ -731,8 +674,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtName3;
-
         internal DevExpress.XtraEditors.TextEdit txtName3
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -756,8 +697,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnSms3;
 
         internal CustomButton btnSms3
         {
@@ -783,8 +722,6 @@ namespace DraleRel
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit _txtPhone5;
-
         internal DevExpress.XtraEditors.TextEdit txtPhone5
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -808,8 +745,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnSms2;
 
         internal CustomButton btnSms2
         {
@@ -835,8 +770,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnCall5;
-
         internal CustomButton btnCall5
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -861,8 +794,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnSms1;
-
         internal CustomButton btnSms1
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -886,8 +817,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private DevExpress.XtraEditors.MemoEdit _txtNote;
 
         internal DevExpress.XtraEditors.MemoEdit txtNote
         {
@@ -915,8 +844,6 @@ namespace DraleRel
             }
         }
 
-        private CustomButton _btnSave;
-
         internal CustomButton btnSave
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -940,8 +867,6 @@ namespace DraleRel
                 }
             }
         }
-
-        private CustomButton _btnCancel;
 
         internal CustomButton btnCancel
         {

@@ -271,7 +271,7 @@ namespace DraleRel
                         // This block must follow every control assignment above. It copies the
                         // controls' displayed text, not the reader values, so dates are kept in
                         // the form the controls render them.
-                        GroupId = Conversions.ToInteger(ddlGroup.SelectedItem);
+                        GroupId = Conversions.ToInteger(((CmbItem2)ddlGroup.SelectedItem).Value());
                         FileNo = txtFileNo.Text;
                         FileType = txtFileType.Text;
                         FileAccount = txtFileAccount.Text;

@@ -29,7 +29,7 @@ namespace DraleRel
                     {
                         var conn2 = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                         string text2 = "Update Customers set CreatedDate=CreatedDate";
-                        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(GroupId, ddlGroup.SelectedItem, true)))
+                        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(GroupId, ((CmbItem2)ddlGroup.SelectedItem).Value(), true)))
                         {
                             text2 += ",GroupId=@GroupId ";
                         }
@@ -451,7 +451,7 @@ namespace DraleRel
                         conn3.Close();
                     }
 
-                    GroupId = Conversions.ToInteger(ddlGroup.SelectedItem);
+                    GroupId = Conversions.ToInteger(((CmbItem2)ddlGroup.SelectedItem).Value());
                     FileNo = txtFileNo.Text;
                     FileType = txtFileType.Text;
                     FileAccount = txtFileAccount.Text;

@@ -337,9 +337,9 @@ namespace DraleRel
                             DataTable dt = service.CheckNameDt(publicitems.UserName118,
                               publicitems.Password118,
                               txtName.Text.Trim(),
-                              Conversions.ToString(Interaction.IIf(Operators.CompareString(ddlType.SelectedItem.ToString(), "PERSON", true) == 0, txtSurname.Text.Trim(), "")),
-                              Conversions.ToInteger(ddlSehir.SelectedItem.ToString()),
-                              ddlType.SelectedItem.ToString(),
+                              Conversions.ToString(Interaction.IIf(Operators.CompareString(((CmbItem2)ddlType.SelectedItem).Value(), "PERSON", true) == 0, txtSurname.Text.Trim(), "")),
+                              Conversions.ToInteger(((CmbItem2)ddlSehir.SelectedItem).Value()),
+                              ((CmbItem2)ddlType.SelectedItem).Value(),
                               "-Tümü-",
                               ConfirmQuery,
                               publicitems.AgentName + "-" + publicitems.AgentNumber);

@@ -4,7 +4,6 @@ using System.Diagnostics;
 
 namespace DraleRel
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class EditCustomer2 : global::System.Windows.Forms.Form
     {
 
@@ -46,19 +45,6 @@ namespace DraleRel
         public string EkAlan2;
         public string EkAlan3;
 
-        // Form overrides dispose to clean up the component list.
-        [DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        // Required by the Windows Form Designer
-        private System.ComponentModel.IContainer components;
 
         internal global::System.Windows.Forms.GroupBox GroupControl3;
         internal global::System.Windows.Forms.Label Label1;

@@ -814,7 +814,7 @@ namespace DraleRel
 
         private void ShowSettings()
         {
-            var f = new Settings();
+            var f = new SettingsForm();
             // Cancelling the dialog leaves the current softphone and window state untouched.
             // TopMost is reapplied only after OK.
             if (f.ShowDialog() == DialogResult.OK)

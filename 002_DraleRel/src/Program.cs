@@ -18,6 +18,7 @@ namespace DraleRel
                 if (login.ShowDialog() != DialogResult.OK)
                     return;
             }
+            Application.Run(new PhoneForm());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DraleRel.My {
         [global::Microsoft.VisualBasic.MyGroupCollectionAttribute("System.Windows.Forms.Form", "Create__Instance__", "Dispose__Instance__", "My.MyProject.Forms")]
         internal sealed class MyForms {
             
-            [global::System.Threading.ThreadStatic()]
+            [global::System.ThreadStatic()]
             private static global::System.Collections.Hashtable m_FormBeingCreated;
             
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -444,7 +444,7 @@ namespace DraleRel.My {
         [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         internal sealed class ThreadSafeObjectProvider<T>
             where T : new() {
-            [global::System.Threading.ThreadStatic()]
+            [global::System.ThreadStatic()]
             private static T m_ThreadStaticValue;
             
             internal T GetInstance {

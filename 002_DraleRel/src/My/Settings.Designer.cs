@@ -49,6 +49,9 @@ namespace DraleRel.Properties {
             get {
                 return ((string)(this["SipServerPort"]));
             }
+            set {
+                this["SipServerPort"] = value;
+            }
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
@@ -76,6 +79,9 @@ namespace DraleRel.Properties {
             get {
                 return ((string)(this["SipCodec"]));
             }
+            set {
+                this["SipCodec"] = value;
+            }
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
@@ -93,6 +99,9 @@ namespace DraleRel.Properties {
         public string ServerIp {
             get {
                 return ((string)(this["ServerIp"]));
+            }
+            set {
+                this["ServerIp"] = value;
             }
         }
         
