@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 
-namespace DevExpress.Utils {
+namespace DevExpress.XtraEditors {
     [AttributeUsage(AttributeTargets.All)]
     public class DXCategoryAttribute : CategoryAttribute {
         public DXCategoryAttribute(string category) : base(category) { }

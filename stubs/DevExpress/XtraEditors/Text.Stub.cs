@@ -64,7 +64,6 @@ namespace DevExpress.XtraEditors.SyntaxEditor {
 
 namespace DevExpress.Utils.MVVM { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.MVVM.UI { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Controls { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Text { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Text.Internal { static class NamespacePlaceholder { } }
 namespace DevExpress.XtraEditors.Drawing { static class NamespacePlaceholder { } }
