@@ -65,7 +65,6 @@ namespace DevExpress.XtraEditors.SyntaxEditor {
 namespace DevExpress.Utils.MVVM { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.MVVM.UI { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Text { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Text.Internal { static class NamespacePlaceholder { } }
 namespace DevExpress.XtraEditors.Drawing { static class NamespacePlaceholder { } }
 namespace DevExpress.Copyable { static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.About { static class NamespacePlaceholder { } }
