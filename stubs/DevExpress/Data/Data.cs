@@ -29,14 +29,16 @@ namespace DevExpress.Data {
         public int Add(DataColumnInfo column) { return List.Add(column); }
     }
 
-    /// <summary>The data-annotation attributes of a property: its display name and enum type.</summary>
+    /// <summary>The data-annotation attributes of a property (its Key): its display name and enum type.</summary>
     public partial class AnnotationAttributes {
         public AnnotationAttributes(PropertyDescriptor descriptor) {
+            Key = descriptor;
             var display = descriptor.Attributes[typeof(DisplayAttribute)] as DisplayAttribute;
             Caption = display?.GetName() ?? (descriptor.Attributes[typeof(DisplayNameAttribute)] as DisplayNameAttribute)?.DisplayName;
             if(string.IsNullOrEmpty(Caption)) Caption = null;
             EnumType = (descriptor.Attributes[typeof(EnumDataTypeAttribute)] as EnumDataTypeAttribute)?.EnumType;
         }
+        public PropertyDescriptor Key { get; }
         public string Caption { get; }
         public Type EnumType { get; }
         public static string GetColumnCaption(AnnotationAttributes attributes) { return attributes?.Caption; }
