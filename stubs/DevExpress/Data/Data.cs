@@ -65,7 +65,9 @@ namespace DevExpress.Data {
     }
 }
 
-namespace DevExpress.Data.Utils {
+namespace DevExpress.Data.Utils { static class NamespacePlaceholder { } }
+
+namespace DevExpress.Utils {
     public static class HashCodeHelper {
         public static int CalculateGeneric(params object[] values) {
             int hash = 17;

@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors {
     }
 
     /// <summary>Enum values, their display texts and their flag structure, for the items built from an enum.</summary>
-    static class EnumDisplayTextHelper {
+    static partial class EnumDisplayTextHelper {
         public static string GetDisplayText(object value) { return DevExpress.Data.EnumDisplayTextHelper.GetCachedDisplayText(value); }
         public static Array GetEnumValues(Type enumType) { return Enum.GetValues(enumType); }
         public static TEnum[] GetEnumValues<TEnum>() { return (TEnum[])Enum.GetValues(typeof(TEnum)); }
