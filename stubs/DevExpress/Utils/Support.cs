@@ -33,10 +33,14 @@ namespace DevExpress.Utils.Svg { public partial class SvgImage { } }
 
 namespace DevExpress.Utils.Helpers {
     public static class NativeField<T> {
-        /// <summary>The instance field of T with the first of these names that exists.</summary>
+        /// <summary>
+        /// The instance field of T with the first of these names that exists, or else the backing
+        /// field of a property of that name (Mono's class library stores such values there).
+        /// </summary>
         public static FieldInfo Ensure(params string[] names) {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            FieldInfo field = names.Select(name => typeof(T).GetField(name, flags)).FirstOrDefault(f => f != null);
+            FieldInfo field = names.Concat(names.Select(name => "<" + name + ">k__BackingField"))
+                .Select(name => typeof(T).GetField(name, flags)).FirstOrDefault(f => f != null);
             if(field == null) throw new MissingFieldException(typeof(T).FullName, names[0]);
             return field;
         }

@@ -146,18 +146,18 @@ namespace DevExpress.XtraEditors {
         public event EventHandler<StepProgressBarSelectedItemChangedEventArgs> SelectedItemChanged;
         public event EventHandler<StepProgressBarItemProgressChangedEventArgs> ItemProgressChanged;
 
-        StepProgressBarItem[] ActiveItems() { return Items.Where(item => item.IsActive).ToArray(); }
+        StepProgressBarItem[] ItemsUpTo(int index) { return Items.Take(index + 1).ToArray(); }
         /// <summary>Makes the items up to index Active and the others Inactive; an item in progress keeps its progress unless resetProgress.</summary>
         internal void SetSelectedItemIndex(int index, bool resetProgress) {
             index = Math.Max(-1, Math.Min(index, Items.Count - 1));
-            StepProgressBarItem[] prev = ActiveItems();
+            StepProgressBarItem[] prev = ItemsUpTo(selectedItemIndex);
+            bool changed = index != selectedItemIndex;
             selectedItemIndex = index;
             for(int i = 0; i < Items.Count; i++) {
                 if(resetProgress) Items[i].ResetIsInProgress();
                 Items[i].SetStateCore(i <= index ? StepProgressBarItemState.Active : StepProgressBarItemState.Inactive);
             }
-            StepProgressBarItem[] now = ActiveItems();
-            if(!prev.SequenceEqual(now)) SelectedItemChanged?.Invoke(this, new StepProgressBarSelectedItemChangedEventArgs(prev, now));
+            if(changed) SelectedItemChanged?.Invoke(this, new StepProgressBarSelectedItemChangedEventArgs(prev, ItemsUpTo(index)));
         }
         internal void SetSelectedIndexByItem(StepProgressBarItem item) {
             int index = Items.IndexOf(item);

@@ -1,9 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Controls.Internal;
+using DevExpress.XtraEditors.Extensions;
 using DevExpress.XtraEditors.Helpers;
 using Xunit;
 
@@ -62,6 +65,35 @@ namespace Program.Tests.Library
             Assert.Equal(day, DateTimeHelper.ToDateOnly(new DateTime(2024, 5, 7), default(DateOnly)));
             DateOnly lo = DateOnly.FromDateTime(new DateTime(2024, 1, 1)), hi = DateOnly.FromDateTime(new DateTime(2024, 2, 1));
             Assert.Equal(hi, DateTimeHelper.FitDateTime(day, lo, hi));
+        }
+
+        [Fact]
+        public void BindingListsAreFollowedEventIndexesRewrittenAndNullsChained()
+        {
+            int calls = 0;
+            var listener = new BindingListListener(() => calls++);
+            var list = new BindingList<int>();
+            listener.SourceChanged(list);
+            listener.SourceChanged(list);
+            list.Add(1);
+            listener.SourceChanged(null);
+            list.Add(2);
+            Assert.Equal(1, calls);
+
+            var moved = new ListChangedEventArgs(ListChangedType.ItemMoved, 1, 2);
+            Assert.Same(moved, moved.WithNewAndOldIndex(5));
+            Assert.Equal((5, 5), (moved.NewIndex, moved.OldIndex));
+            Assert.Equal((7, 5), (moved.WithNewIndex(7).NewIndex, moved.OldIndex));
+            Assert.Equal("x", new CollectionChangeEventArgs(CollectionChangeAction.Add, null).WithElement("x").Element);
+
+            string none = null;
+            Assert.Equal(-1, none.Get(s => s.Length, -1));
+            Assert.Equal(2, "ab".Get(s => s.Length));
+            Assert.Null(none.GetOrCreate(s => s, s => "new"));
+            Assert.Equal("made", "".GetOrCreate(s => (string)null, s => "made"));
+            string seen = null;
+            Assert.Equal("ab", "ab".Do(s => seen = s));
+            Assert.Equal("ab", seen);
         }
     }
 }
