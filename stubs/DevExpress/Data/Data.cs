@@ -65,7 +65,7 @@ namespace DevExpress.Data {
     }
 }
 
-namespace DevExpress.Data.Utils { static class NamespacePlaceholder { } }
+namespace DevExpress.Data.Utils { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.Utils {
     public static class HashCodeHelper {

@@ -93,7 +93,6 @@ namespace DevExpress.Data.Mask {
         protected AnnotationAttributes AnnotationAttributes { get { return getAnnotationAttributes?.Invoke(); } }
         protected abstract TKey TypeKey { get; }
 
-        public void Set<TValue>(string name, TValue value) { parameters[name] = value; RaisePropertyChanged(name); }
         public bool ShouldSerialize() { return parameters.Count > 0; }
         public bool ShouldSerialize(string name) { return parameters.ContainsKey(name); }
         public void Reset(string name) { if(parameters.Remove(name)) RaisePropertyChanged(name); }
@@ -139,7 +138,7 @@ namespace DevExpress.Data.Mask {
 }
 
 namespace DevExpress.Data.Mask.Internal {
-    public static class MaskAttributes {
+    public static partial class MaskAttributes {
         /// <summary>The value from the annotated property's first attribute of kind TEditMask, or the default.</summary>
         public static TValue GetMaskProperty<TEditMask, TValue>(AnnotationAttributes attributes, Func<TEditMask, TValue> getValue, TValue defaultValue) where TEditMask : EditMaskAttribute {
             TEditMask attribute = attributes?.Key?.Attributes.OfType<TEditMask>().FirstOrDefault();
@@ -150,13 +149,13 @@ namespace DevExpress.Data.Mask.Internal {
 
 namespace DevExpress.Utils.Design {
     [AttributeUsage(AttributeTargets.All)]
-    public class DXHelpExcludeAttribute : Attribute {
+    public partial class DXHelpExcludeAttribute : Attribute {
         public DXHelpExcludeAttribute(bool exclude) { Exclude = exclude; }
         public bool Exclude { get; }
     }
 }
-namespace DevExpress.Utils.Localization.Internal { static class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.DXErrorProvider { static class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Localization.Internal { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.XtraEditors.Controls {
     public partial class ChangeEventArgs : EventArgs {

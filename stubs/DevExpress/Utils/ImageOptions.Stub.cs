@@ -25,7 +25,7 @@ namespace DevExpress.Utils {
         object Images { get; }
     }
 
-    public static class ImageHelper {
+    public static partial class ImageHelper {
         /// <summary>A copy of the image in which its bottom-left pixel's colour is transparent.</summary>
         public static Image MakeTransparent(Image image, bool disposeSource) {
             var bitmap = new Bitmap(image);

@@ -25,7 +25,7 @@ namespace DevExpress.Utils {
         public SuperToolTip SuperTip { get; set; }
     }
 
-    public static class DisposeHelper {
+    public static partial class DisposeHelper {
         public static void Dispose<T>(ref T obj) where T : class, IDisposable {
             obj?.Dispose();
             obj = null;
@@ -123,7 +123,7 @@ namespace DevExpress.XtraEditors.Popup {
     }
 }
 
-namespace DevExpress.Utils.Win { static class NamespacePlaceholder { } }
-namespace DevExpress.Accessibility { static class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.Drawing.ToolTips { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Animation { static class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Win { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Accessibility { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Drawing.ToolTips { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Animation { static partial class NamespacePlaceholder { } }

@@ -11,7 +11,7 @@ using DevExpress.Utils.Drawing.Helpers;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.Data.Internal {
-    public static class SafeTypeResolver {
+    public static partial class SafeTypeResolver {
         /// <summary>The type of that name in the assembly, or null.</summary>
         public static Type GetKnownType(Assembly assembly, string typeName) { return assembly.GetType(typeName, false); }
     }

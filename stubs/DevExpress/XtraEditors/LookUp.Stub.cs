@@ -18,7 +18,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Data {
     /// <summary>A part of a display text to highlight: its start and length.</summary>
-    public struct DisplayTextHighlightRange {
+    public partial struct DisplayTextHighlightRange {
         public DisplayTextHighlightRange(int start, int length) { Start = start; Length = length; }
         public int Start { get; }
         public int Length { get; }
@@ -42,7 +42,7 @@ namespace DevExpress.Data.Helpers {
         object ClientMode { get; }
     }
 
-    public static class FindSearchTools {
+    public static partial class FindSearchTools {
         /// <summary>No find criteria or highlighting are built here: both come back null.</summary>
         public static void WinFormsGetFindCriteriaAndHighlightedTextGetter(FindPanelParserKind kind, string text, IEnumerable<IDataColumnInfo> columns,
             FilterCondition condition, object clientMode, out CriteriaOperator criteria, out Func<string, string, DisplayTextHighlightRange[]> highlighter) {
@@ -138,7 +138,6 @@ namespace DevExpress.XtraEditors.Repository {
         /// <summary>Settings kept by name, such as an in-place editor's popup settings.</summary>
         public Hashtable PropertyStore { get; } = new Hashtable();
         public void BeginUpdate() { lockUpdate++; }
-        public void EndUpdate() { lockUpdate--; }
         public void CancelUpdate() { lockUpdate--; }
     }
 

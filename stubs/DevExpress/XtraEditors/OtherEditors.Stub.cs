@@ -14,24 +14,24 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress {
-    static class AssemblyInfo {
+    static partial class AssemblyInfo {
         public const string SRAssemblyDesign = "DevExpress.XtraEditors.v24.1.Design";
     }
 
-    static class EmptyArray<T> {
+    static partial class EmptyArray<T> {
         public static readonly T[] Instance = new T[0];
     }
 }
 
 namespace DevExpress.Utils {
     [AttributeUsage(AttributeTargets.All)]
-    public class DXBrowsableAttribute : Attribute {
+    public partial class DXBrowsableAttribute : Attribute {
         public DXBrowsableAttribute(bool browsable) { Browsable = browsable; }
         public bool Browsable { get; }
     }
 
     [AttributeUsage(AttributeTargets.Property)]
-    public class ImageListAttribute : Attribute {
+    public partial class ImageListAttribute : Attribute {
         public ImageListAttribute(string imageListProperty) { ImageListProperty = imageListProperty; }
         public string ImageListProperty { get; }
     }
@@ -55,10 +55,10 @@ namespace DevExpress.Skins {
     public static partial class CommonSkins { public const string SkinHighlightedItem = "HighlightedItem"; }
     public static partial class EditorsSkins { public const string SkinEditorButton = "EditorButton"; }
 }
-namespace DevExpress.XtraEditors.NodeCache { static class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.NodeCache { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.XtraEditors {
-    public static class CategoryName {
+    public static partial class CategoryName {
         public const string Appearance = "Appearance", Behavior = "Behavior", Data = "Data", Layout = "Layout",
             Properties = "Properties", PropertyChanged = "Property Changed";
     }

@@ -14,12 +14,12 @@ using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.Utils.Serializing {
     [AttributeUsage(AttributeTargets.Property)]
-    public class XtraSerializablePropertyAttribute : Attribute { }
+    public partial class XtraSerializablePropertyAttribute : Attribute { }
 }
 
 namespace DevExpress.Utils.Design {
     [AttributeUsage(AttributeTargets.Class)]
-    public class SmartTagSupportAttribute : Attribute {
+    public partial class SmartTagSupportAttribute : Attribute {
         public enum SmartTagCreationMode { Auto }
         public SmartTagSupportAttribute(Type boundsProvider, SmartTagCreationMode creationMode) { BoundsProvider = boundsProvider; }
         public Type BoundsProvider { get; }
@@ -27,7 +27,7 @@ namespace DevExpress.Utils.Design {
 }
 
 namespace DevExpress.Utils.Extensions {
-    public static class RectangleExtensions {
+    public static partial class RectangleExtensions {
         public static Rectangle ApplyPadding(this Rectangle rect, Padding padding) {
             return new Rectangle(rect.X + padding.Left, rect.Y + padding.Top, rect.Width - padding.Horizontal, rect.Height - padding.Vertical);
         }
@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors {
 
     public partial class StepProgressBarItemBoundsProvider { }
 
-    public static class StepProgressBarLayoutHelper {
+    public static partial class StepProgressBarLayoutHelper {
         /// <summary>The margins around an image's content: none here, so images are not trimmed.</summary>
         public static Padding GetImageContentPadding(Bitmap bitmap) { return Padding.Empty; }
     }
@@ -170,4 +170,4 @@ namespace DevExpress.XtraEditors {
     }
 }
 
-namespace DevExpress.Utils.Serializing.Helpers { static class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Serializing.Helpers { static partial class NamespacePlaceholder { } }

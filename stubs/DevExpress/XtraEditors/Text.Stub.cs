@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors {
 }
 
 namespace DevExpress.XtraEditors.Native {
-    static class EditorsNativeMethods {
+    static partial class EditorsNativeMethods {
         [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
         public static extern IntPtr SetWindowLongPtr32(HandleRef hWnd, int nIndex, HandleRef dwNewLong);
         [DllImport("user32.dll", EntryPoint = "SetWindowLongPtr")]
@@ -62,9 +62,9 @@ namespace DevExpress.XtraEditors.SyntaxEditor {
     }
 }
 
-namespace DevExpress.Utils.MVVM { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.MVVM.UI { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Text { static class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.Drawing { static class NamespacePlaceholder { } }
-namespace DevExpress.Copyable { static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.About { static class NamespacePlaceholder { } }
+namespace DevExpress.Utils.MVVM { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.MVVM.UI { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Text { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Drawing { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Copyable { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.About { static partial class NamespacePlaceholder { } }

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Logify {
     [AttributeUsage(AttributeTargets.Method)]
-    public class LogifyIgnoreExceptionAttribute : Attribute { }
+    public partial class LogifyIgnoreExceptionAttribute : Attribute { }
 }
 
 namespace DevExpress.Utils.Design {
@@ -21,7 +21,7 @@ namespace DevExpress.Utils.Design {
 }
 
 namespace DevExpress.XtraEditors.Container {
-    public static class ContainerHelper {
+    public static partial class ContainerHelper {
         public static bool IsEmptyEditValue(object editValue) { return editValue == null || editValue is DBNull || Equals(editValue, string.Empty); }
     }
 }
@@ -47,19 +47,19 @@ namespace DevExpress.XtraEditors {
         public static object GetNoneEnumValue(Type enumType) { return Enum.ToObject(enumType, 0); }
     }
 
-    static class TokenEditGuard {
+    static partial class TokenEditGuard {
         public static void CheckIfArgumentIsEnum(Type type) {
             if(type == null || !type.IsEnum) throw new ArgumentException("The type must be an enumeration.", nameof(type));
         }
     }
 
-    static class TokenEditExceptionHelper {
+    static partial class TokenEditExceptionHelper {
         public static void ThrowInvalidTokenException(TokenEditToken token, string propertyName, Exception innerException) {
             throw new InvalidOperationException(string.Format("The token '{0}' repeats the {1} of another token.", token, propertyName), innerException);
         }
     }
 
-    static class TokenEditValidationController {
+    static partial class TokenEditValidationController {
         /// <summary>The parts of the text between separators, trimmed, without empty ones.</summary>
         public static string[] GetKeys(string value, StringCollection separators) {
             return value.Split(separators.Cast<string>().ToArray(), StringSplitOptions.None).Select(k => k.Trim()).Where(k => k.Length > 0).ToArray();
