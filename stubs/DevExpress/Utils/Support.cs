@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 
-namespace DevExpress.Utils {
+namespace DevExpress.XtraEditors {
     [AttributeUsage(AttributeTargets.All)]
     public class DXCategoryAttribute : CategoryAttribute {
         public DXCategoryAttribute(string category) : base(category) { }
@@ -34,12 +34,12 @@ namespace DevExpress.Utils.Svg { public partial class SvgImage { } }
 namespace DevExpress.Utils.Helpers {
     public static class NativeField<T> {
         /// <summary>
-        /// The instance field of T with the first of these names that exists, as a plain field or
-        /// as the backing field of a property of that name.
+        /// The instance field of T with the first of these names that exists, or else the backing
+        /// field of a property of that name (Mono's class library stores such values there).
         /// </summary>
         public static FieldInfo Ensure(params string[] names) {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            FieldInfo field = names.SelectMany(name => new[] { name, "<" + name + ">k__BackingField" })
+            FieldInfo field = names.Concat(names.Select(name => "<" + name + ">k__BackingField"))
                 .Select(name => typeof(T).GetField(name, flags)).FirstOrDefault(f => f != null);
             if(field == null) throw new MissingFieldException(typeof(T).FullName, names[0]);
             return field;
