@@ -191,7 +191,7 @@ namespace DevExpress.XtraEditors.Mask {
             if(hasParameter(isOptimistic))
                 yield return new Tuple<string, Type, object>(isOptimistic, typeof(bool), GetValueOrDefault<bool>(isOptimistic, GetIsOptimistic));
             if(hasParameter(tag))
-                yield return new Tuple<string, Type, object>(tag, typeof(object), GetValueOrDefault<object>(tag, GetTag));
+                yield return new Tuple<string, Type, object>(tag, typeof(object), GetValueOrDefault<object>(tag, (Func<object>)GetTag));
         }
         string GetEditMask() {
             string editMask = maskProperties.EditMask;
