@@ -21,6 +21,7 @@ namespace Program.Tests
 
         public static void Init() { }
 
+        /// <summary>Runs the SQL on phonebook and returns its first value (an INSERT's new id with "; Select LAST_INSERT_ID()").</summary>
         public static object Scalar(string sql, params (string, object)[] args)
         {
             Init();
@@ -31,6 +32,24 @@ namespace Program.Tests
                 con.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>
+        /// The phone window as Main opens it after the agent's login, shown. The agent's phone is
+        /// off unless phoneActive, so no line registers.
+        /// </summary>
+        public static DraleRel.PhoneForm OpenPhoneForm(string agent, bool phoneActive = false)
+        {
+            Scalar("Update CrmUsers set IsPhoneActive=@On Where UserId=@Agent", ("@On", phoneActive), ("@Agent", agent));
+            var login = new DraleRel.Login();
+            login.Show();
+            login.txtName.Text = agent;
+            login.txtPassword.Text = (string)Scalar("Select Password from CrmUsers Where UserId=@Agent", ("@Agent", agent));
+            login.btnOk.PerformClick();
+            var form = new DraleRel.PhoneForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         /// <summary>

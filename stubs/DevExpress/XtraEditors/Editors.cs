@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors {
     /// gives, under the editor.
     /// </summary>
     public partial class PopupBaseEdit : ButtonEdit {
-        readonly Button dropDownButton = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, FlatStyle = FlatStyle.Flat };
+        readonly Button dropDownButton = new Button { Dock = DockStyle.Right, Width = 18, Text = "v", TabStop = false, FlatStyle = FlatStyle.Flat };
         ToolStripDropDown popup;
         public PopupBaseEdit() {
             Controls.Add(dropDownButton);
