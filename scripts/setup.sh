@@ -28,5 +28,7 @@ GRANT ALL ON phonebook.* TO 'asistan'@'localhost';
 GRANT ALL ON phonebook.* TO 'asistan'@'127.0.0.1';
 GRANT ALL ON asterisk.* TO 'asistan'@'localhost';
 GRANT ALL ON asterisk.* TO 'asistan'@'127.0.0.1';
+GRANT ALL ON outside.* TO 'asistan'@'localhost';
+GRANT ALL ON outside.* TO 'asistan'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL

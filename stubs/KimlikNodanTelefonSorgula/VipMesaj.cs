@@ -4,7 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
+using System.IO;
+using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -40,8 +41,6 @@ namespace KimlikNodanTelefonSorgula
 {
     public static class VipMesaj
     {
-        private static readonly HttpClient Http = new HttpClient();
-
         /// <summary>
         /// Asks the service for the numbers of every ID with every operator. An answer with an
         /// error (e.g. wrong user or password) throws, with the service's message.
@@ -53,28 +52,31 @@ namespace KimlikNodanTelefonSorgula
                 new XElement("Parola", parola),
                 kimlikNumaraları.Select(k => new XElement("KimlikNo", k)),
                 operatorler.Select(o => new XElement("Operator", o)));
-            var içerik = new StringContent(soru.ToString(), Encoding.UTF8, "application/xml");
-            using (var yanıt = await Http.PostAsync("https://" + host + "/KimlikNodanTelefon", içerik).ConfigureAwait(false))
+            var istek = WebRequest.CreateHttp("https://" + host + "/KimlikNodanTelefon");
+            istek.Method = "POST";
+            istek.ContentType = "application/xml; charset=utf-8";
+            byte[] gövde = Encoding.UTF8.GetBytes(soru.ToString());
+            using (var akış = await istek.GetRequestStreamAsync().ConfigureAwait(false))
+                await akış.WriteAsync(gövde, 0, gövde.Length).ConfigureAwait(false);
+            string metin;
+            using (var yanıt = await istek.GetResponseAsync().ConfigureAwait(false))
+            using (var okuyucu = new StreamReader(yanıt.GetResponseStream(), Encoding.UTF8))
+                metin = await okuyucu.ReadToEndAsync().ConfigureAwait(false);
+            var cevap = XElement.Parse(metin);
+            string hata = (string)cevap.Element("Hata");
+            if (!string.IsNullOrEmpty(hata))
+                throw new InvalidOperationException("VipMesaj: " + hata);
+            var sonuç = new ApiCevabı();
+            foreach (var s in cevap.Elements("Sonuc"))
             {
-                string metin = await yanıt.Content.ReadAsStringAsync().ConfigureAwait(false);
-                if (!yanıt.IsSuccessStatusCode)
-                    throw new HttpRequestException("VipMesaj: " + (int)yanıt.StatusCode + " " + metin);
-                var cevap = XElement.Parse(metin);
-                string hata = (string)cevap.Element("Hata");
-                if (!string.IsNullOrEmpty(hata))
-                    throw new InvalidOperationException("VipMesaj: " + hata);
-                var sonuç = new ApiCevabı();
-                foreach (var s in cevap.Elements("Sonuc"))
+                sonuç.Sonuçlar.Add(new KimlikSonucu
                 {
-                    sonuç.Sonuçlar.Add(new KimlikSonucu
-                    {
-                        KimlikNo = (long)s.Element("KimlikNo"),
-                        Operator = (OperatorId)Enum.Parse(typeof(OperatorId), (string)s.Element("Operator")),
-                        Numaralar = s.Elements("Numara").Select(n => (long)n).ToList()
-                    });
-                }
-                return sonuç;
+                    KimlikNo = (long)s.Element("KimlikNo"),
+                    Operator = (OperatorId)Enum.Parse(typeof(OperatorId), (string)s.Element("Operator")),
+                    Numaralar = s.Elements("Numara").Select(n => (long)n).ToList()
+                });
             }
+            return sonuç;
         }
 
         /// <summary>The answer as rows for a table: one row per number.</summary>
