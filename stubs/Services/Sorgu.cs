@@ -41,7 +41,7 @@ public class SorguService : ISorguService {
         }
         using var reader = OutsideDb.Command(connection,
             "SELECT Name, SurName, Operator, City, District, Number, Addres FROM Directory118 WHERE Type=@type AND CityId=@city " +
-            "AND Name LIKE CONCAT('%', @name, '%') AND SurName LIKE CONCAT('%', @surname, '%') AND (@ops='-Tümü-' OR Operator=@ops) ORDER BY RecId", key).ExecuteReader();
+            "AND Name=@name AND SurName=@surname AND (@ops='-Tümü-' OR Operator=@ops) ORDER BY RecId", key).ExecuteReader();
         while (reader.Read()) {
             var row = table.NewRow();
             for (int i = 0; i < reader.FieldCount; i++) row[i] = reader.IsDBNull(i) ? "" : reader.GetString(i);
