@@ -32,6 +32,8 @@ GRANT ALL ON asterisk.* TO 'asistan'@'localhost';
 GRANT ALL ON asterisk.* TO 'asistan'@'127.0.0.1';
 GRANT ALL ON asteriskcdrdb.* TO 'asistan'@'localhost';
 GRANT ALL ON asteriskcdrdb.* TO 'asistan'@'127.0.0.1';
+GRANT ALL ON outside.* TO 'asistan'@'localhost';
+GRANT ALL ON outside.* TO 'asistan'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
 

@@ -19,7 +19,13 @@ pbx.Start(new IPEndPoint(IPAddress.Loopback, 5060));
 var builder = WebApplication.CreateBuilder(args);
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
 var certificate = X509Certificate2.CreateFromPemFile(Path.Combine(tlsFolder, "server.crt"), Path.Combine(tlsFolder, "server.key"));
-builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(IPAddress.Loopback, 443, listen => listen.UseHttps(certificate)));
+builder.WebHost.ConfigureKestrel(kestrel => {
+    kestrel.Listen(IPAddress.Loopback, 443, listen => listen.UseHttps(certificate));
+    kestrel.Listen(IPAddress.Loopback, 80);
+});
+builder.Services.AddSorgu();
+builder.Services.AddSms();
+builder.Services.AddTcSms();
 var app = builder.Build();
 
 IResult Text(string text) => Results.Text(text, "text/plain; charset=utf-8", Encoding.UTF8);
@@ -65,4 +71,9 @@ app.MapGet("/test/ring", (string ext, string from, string name) => {
 
 app.MapGet("/test/hangup", (string from) => Text(pbx.HangupOutside(from) + " call(s) hung up"));
 
+app.MapSorgu();
+app.MapSms();
+app.MapTcSms();
+app.MapBarabut();
+app.MapVipMesaj();
 app.Run();
