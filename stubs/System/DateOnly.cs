@@ -1,7 +1,7 @@
 // Stand-in for System.DateOnly and System.TimeOnly, which net48 lacks: only the members that the
 // library's files call.
 namespace System {
-    public readonly struct DateOnly {
+    public readonly partial struct DateOnly {
         readonly int dayNumber;
         DateOnly(int dayNumber) { this.dayNumber = dayNumber; }
         public int DayNumber => dayNumber;
@@ -11,7 +11,7 @@ namespace System {
         public static bool operator >(DateOnly left, DateOnly right) { return left.dayNumber > right.dayNumber; }
     }
 
-    public readonly struct TimeOnly {
+    public readonly partial struct TimeOnly {
         TimeOnly(long ticks) { Ticks = ticks; }
         public long Ticks { get; }
         public static TimeOnly MinValue => new TimeOnly(0);

@@ -1,6 +1,6 @@
 // Stand-in for the editor suite's data layer (DevExpress.Data): the value comparer, the data
-// column infos with their data-annotation attributes, enum display texts and hash helpers, as the
-// library's look-up columns use them.
+// column infos with their data-annotation attributes (DevExpress.Data.Utils), enum display texts
+// and hash helpers, as the library's look-up columns use them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,6 +29,24 @@ namespace DevExpress.Data {
         public int Add(DataColumnInfo column) { return List.Add(column); }
     }
 
+    /// <summary>Display texts of enum values: their DisplayAttribute or DescriptionAttribute, else their name.</summary>
+    public static class EnumDisplayTextHelper {
+        static readonly Dictionary<object, string> cache = new Dictionary<object, string>();
+        public static bool IsEnum(Type type) { return type != null && (Nullable.GetUnderlyingType(type) ?? type).IsEnum; }
+        public static string GetCachedDisplayText(object value) {
+            lock(cache) {
+                if(!cache.TryGetValue(value, out string text)) {
+                    FieldInfo field = value.GetType().GetField(value.ToString());
+                    text = field?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
+                    cache[value] = text;
+                }
+                return text;
+            }
+        }
+    }
+}
+
+namespace DevExpress.Data.Utils {
     /// <summary>The data-annotation attributes of a property (its Key): its display name and enum type.</summary>
     public partial class AnnotationAttributes {
         public AnnotationAttributes(PropertyDescriptor descriptor) {
@@ -47,25 +65,7 @@ namespace DevExpress.Data {
             public AnnotationAttributes Attributes { get; set; }
         }
     }
-
-    /// <summary>Display texts of enum values: their DisplayAttribute or DescriptionAttribute, else their name.</summary>
-    public static class EnumDisplayTextHelper {
-        static readonly Dictionary<object, string> cache = new Dictionary<object, string>();
-        public static bool IsEnum(Type type) { return type != null && (Nullable.GetUnderlyingType(type) ?? type).IsEnum; }
-        public static string GetCachedDisplayText(object value) {
-            lock(cache) {
-                if(!cache.TryGetValue(value, out string text)) {
-                    FieldInfo field = value.GetType().GetField(value.ToString());
-                    text = field?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
-                    cache[value] = text;
-                }
-                return text;
-            }
-        }
-    }
 }
-
-namespace DevExpress.Data.Utils { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.Utils {
     public static class HashCodeHelper {

@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Linq;
 using DevExpress.Data;
 using DevExpress.Data.Mask;
+using DevExpress.Data.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;

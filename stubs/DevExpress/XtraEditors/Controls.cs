@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors.Controls {
     }
 
     /// <summary>A list of check boxes over a CheckedListBoxItemCollection.</summary>
-    public partial class CheckedListBoxControl : Control {
+    public partial class CheckedListBoxControl : BaseCheckedListBoxControl {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); Invalidate(); }

@@ -51,15 +51,13 @@ namespace DevExpress.XtraEditors {
     }
 
     public partial class BaseEdit : BaseControl {
-        readonly RepositoryItem properties;
-        protected BaseEdit() {
-            properties = CreateRepositoryItem();
-            properties.OwnerEdit = this;
-        }
-        protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
-        public RepositoryItem Properties { get { return properties; } }
+        protected RepositoryItem fProperties;
+        protected BaseEdit() { CreateRepositoryItem(); }
+        /// <summary>Creates the editor's settings in fProperties, owned by this editor.</summary>
+        protected virtual void CreateRepositoryItem() { fProperties = new RepositoryItem(); fProperties.SetOwnerEdit(this); }
+        public RepositoryItem Properties { get { return fProperties; } }
         public StyleController StyleController { get; set; }
-        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
+        public bool ReadOnly { get { return fProperties.ReadOnly; } set { fProperties.ReadOnly = value; } }
         public virtual object EditValue { get; set; }
         public event EventHandler EditValueChanged;
         protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); }
@@ -80,7 +78,7 @@ namespace DevExpress.XtraEditors {
             textBox.LostFocus += (s, e) => OnLostFocus(e);
             textBox.Click += (s, e) => OnClick(e);
         }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemTextEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         public override string Text { get { return textBox.Text; } set { textBox.Text = value ?? string.Empty; } }
         public override object EditValue {
@@ -99,12 +97,12 @@ namespace DevExpress.XtraEditors {
             textBox.AcceptsReturn = true;
             textBox.ScrollBars = ScrollBars.Vertical;
         }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemMemoEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     }
 
     public partial class ButtonEdit : TextEdit {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemButtonEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
         protected internal override void OnPropertiesChanged() {
             base.OnPropertiesChanged();
@@ -123,7 +121,7 @@ namespace DevExpress.XtraEditors {
             Controls.Add(dropDownButton);
             dropDownButton.Click += (s, e) => ShowPopup();
         }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemPopupBase(); fProperties.SetOwnerEdit(this); }
         protected virtual Control CreatePopupContent() { return null; }
         public void ShowPopup() {
             if(!Enabled || Properties.ReadOnly) return;
@@ -148,7 +146,7 @@ namespace DevExpress.XtraEditors {
             };
             textBox.TextChanged += (s, e) => SelectMatchingItem();
         }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemComboBox(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
         public event EventHandler SelectedIndexChanged;
         public int SelectedIndex {
@@ -194,7 +192,7 @@ namespace DevExpress.XtraEditors {
     }
 
     public partial class CheckedComboBoxEdit : PopupBaseEdit {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemCheckedComboBoxEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
         protected override Control CreatePopupContent() {
             var list = new CheckedListBox { Width = Math.Max(Width, 120), CheckOnClick = true, IntegralHeight = false };
@@ -214,7 +212,7 @@ namespace DevExpress.XtraEditors {
     }
 
     public partial class DateEdit : PopupBaseEdit {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemDateEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
         string DateFormat {
             get {
@@ -255,7 +253,7 @@ namespace DevExpress.XtraEditors {
             Controls.Add(checkBox);
             checkBox.CheckedChanged += (s, e) => { CheckedChanged?.Invoke(this, EventArgs.Empty); OnEditValueChanged(); };
         }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
+        protected override void CreateRepositoryItem() { fProperties = new RepositoryItemCheckEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
         public event EventHandler CheckedChanged;
         public bool Checked { get { return checkBox.Checked; } set { checkBox.Checked = value; } }

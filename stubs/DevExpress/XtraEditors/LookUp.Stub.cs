@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Helpers;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
@@ -30,7 +29,7 @@ namespace DevExpress.Data.Filtering {
     public abstract partial class CriteriaOperator { }
 }
 
-namespace DevExpress.Data.Filtering.Helpers {
+namespace DevExpress.Data {
     public partial interface IDataColumnInfo { string FieldName { get; } }
 }
 

@@ -63,7 +63,8 @@ namespace DevExpress.XtraEditors.Repository {
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase {
-        public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(this); }
+        public RepositoryItemComboBox() { Items = CreateItemCollection(); }
+        protected virtual ComboBoxItemCollection CreateItemCollection() { return new ComboBoxItemCollection(this); }
         public ComboBoxItemCollection Items { get; }
     }
 

@@ -45,8 +45,6 @@ namespace DevExpress.Utils {
 }
 
 namespace DevExpress.XtraEditors.ViewInfo {
-    public partial class ControlGraphicsInfoArgs { }
-
     public partial class StepProgressBarItemViewInfo {
         public StepProgressBarItemViewInfo(StepProgressBarItem item) { Item = item; }
         public StepProgressBarItem Item { get; }

@@ -31,8 +31,8 @@ namespace DevExpress.XtraEditors {
     public enum TokenEditValueType { String, List, Enum }
 
     public partial class BaseEdit {
-        /// <summary>No edit value is marked "not loaded" here.</summary>
-        public static bool IsNotLoadedValue(object editValue) { return false; }
+        /// <summary>A value is "not loaded" when it is the NotLoadedObject marker.</summary>
+        public static bool IsNotLoadedValue(object editValue) { return editValue is DevExpress.Data.NotLoadedObject; }
     }
 
     static partial class EnumDisplayTextHelper {

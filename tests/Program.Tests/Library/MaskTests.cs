@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using DevExpress.Data;
 using DevExpress.Data.Mask;
+using DevExpress.Data.Utils;
 using DevExpress.XtraEditors.Export;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
