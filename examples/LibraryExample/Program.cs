@@ -1,10 +1,14 @@
 // The editor library's example: tokens from a string, a TimeSpan mask, a colour's name, a
-// track-bar conversion and the items of a step progress bar, each computed by the library.
+// track-bar conversion, the items of a step progress bar, the filter columns of a table and the
+// Excel-style filter data of one column, each computed by the library.
 using System;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Export;
+using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 
@@ -47,5 +51,34 @@ static class Program
         steps.Items[2].Progress = 40;
         foreach (StepProgressBarItem item in steps.Items)
             Console.WriteLine("Step " + item.ContentBlock2.Caption + ": " + item.State + ", " + item.Progress + "%");
+
+        // Filter columns of a small loans table: each column's type and the editor its filter uses.
+        var loans = new DataTable("Loans");
+        loans.Columns.Add("Name", typeof(string));
+        loans.Columns.Add("Amount", typeof(decimal));
+        loans.Columns.Add("Paid", typeof(bool));
+        loans.Columns.Add("Due", typeof(DateTime));
+        loans.Rows.Add("Ali", 750m, false, new DateTime(2024, 3, 1));
+        loans.Rows.Add("Ayşe", 1500m, true, new DateTime(2024, 1, 15));
+        loans.Rows.Add("Veli", 250m, false, new DateTime(2024, 5, 20));
+        loans.Rows.Add("Can", 750m, false, new DateTime(2024, 4, 10));
+        foreach (FilterColumn column in new DataColumnInfoFilterColumnCollection(loans, null))
+            Console.WriteLine("Filter column " + column.FieldName + " (" + column.ColumnType.Name + "): " + column.ColumnEditor.GetType().Name);
+
+        // Excel filter data of the Amount column: its distinct values with texts, one text changed,
+        // a row for the blanks and a custom filter.
+        object[] amounts = loans.Rows.Cast<DataRow>().Select(r => r["Amount"]).Distinct().OrderBy(a => a).ToArray();
+        var data = new AmountFilterData(amounts, amounts.Select(a => ((decimal)a).ToString("n2", CultureInfo.InvariantCulture)).ToArray());
+        data.ChangeText(1500m, "1,500.00 (largest)");
+        data.AddData(null, "(Blanks)");
+        ExcelFilterItem over = data.AddFilter("Over 1,000", "[Amount] > 1000");
+        Console.WriteLine("Excel filter values of Amount: " + string.Join(" | ", data.GetDisplayTexts()));
+        Console.WriteLine("Excel custom filter \"" + over.Text + "\": " + over.Criteria);
+    }
+
+    /// <summary>The filtering data of one column: its values and their display texts.</summary>
+    sealed class AmountFilterData : ExcelFilteringDataEventArgs
+    {
+        public AmountFilterData(object[] values, string[] texts) : base(values, texts) { }
     }
 }
