@@ -68,8 +68,6 @@ namespace DevExpress.Accessibility {
         public string Name { get { return GetName(); } }
         public AccessibleRole Role { get { return GetRole(); } }
         public AccessibleStates State { get { return GetState(); } }
-        public string DefaultAction { get { return GetDefaultAction(); } }
-        public void PerformDefaultAction() { DoDefaultAction(); }
         public object GetPattern(AutomationPattern pattern) { return GetPatternProvider(pattern); }
         protected virtual string GetName() { return null; }
         protected virtual AccessibleRole GetRole() { return AccessibleRole.Default; }

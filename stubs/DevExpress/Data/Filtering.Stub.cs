@@ -113,7 +113,6 @@ namespace DevExpress.Data.Filtering {
     public partial class BinaryOperator : CriteriaOperator {
         static readonly string[] signs = { "=", "<>", ">", "<", "<=", ">=", "Like" };
         public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type) { LeftOperand = left; RightOperand = right; OperatorType = type; }
-        public BinaryOperator(string propertyName, object value, BinaryOperatorType type) : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
         public CriteriaOperator LeftOperand { get; }
         public CriteriaOperator RightOperand { get; }
         public BinaryOperatorType OperatorType { get; }

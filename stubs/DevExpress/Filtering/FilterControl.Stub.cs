@@ -281,8 +281,6 @@ namespace DevExpress.XtraEditors.Filtering {
 
     public partial class FilterColumnCollection : CollectionBase {
         public FilterColumn this[int index] { get { return (FilterColumn)List[index]; } }
-        /// <summary>The column of that field name, or null.</summary>
-        public FilterColumn this[string fieldName] { get { return List.Cast<FilterColumn>().FirstOrDefault(c => c.FieldName == fieldName); } }
         public int Add(FilterColumn column) { return List.Add(column); }
     }
 

@@ -44,17 +44,13 @@ namespace DevExpress.XtraEditors.Controls {
 namespace DevExpress.XtraEditors.Registrator {
     public partial class EditorClassInfo {
         public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, BaseEditPainter painter, bool designTimeVisible, Image image, Type accessibleType) {
-            Name = name; EditorType = editorType; PropertiesType = propertiesType; ViewInfoType = viewInfoType; Painter = painter; AccessibleType = accessibleType;
+            Name = name; EditorType = editorType; AccessibleType = accessibleType;
         }
         public string Name { get; }
         public Type EditorType { get; }
-        public Type PropertiesType { get; }
-        public Type ViewInfoType { get; }
-        public BaseEditPainter Painter { get; }
         public Type AccessibleType { get; }
     }
     public partial class EditorClassInfoCollection : CollectionBase {
-        public EditorClassInfo this[int index] { get { return (EditorClassInfo)List[index]; } }
         /// <summary>The editor registered under that name, or null.</summary>
         public EditorClassInfo this[string name] { get { return List.Cast<EditorClassInfo>().FirstOrDefault(e => e.Name == name); } }
         public int Add(EditorClassInfo info) { return List.Add(info); }

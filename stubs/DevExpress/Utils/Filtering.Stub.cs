@@ -118,7 +118,7 @@ namespace DevExpress.Utils.Filtering.Internal {
     }
 
     public partial class QueryFilterCriteriaEventArgs : EventArgs { public string PropertyPath { get; set; } }
-    public partial class ParseFilterCriteriaEventArgs : EventArgs { public CriteriaOperator FilterCriteria { get; set; } }
+    public partial class ParseFilterCriteriaEventArgs : EventArgs { }
 
     public static partial class ServiceProviderExtensions {
         public static T GetService<T>(this IServiceProvider serviceProvider) { return (T)serviceProvider?.GetService(typeof(T)); }
