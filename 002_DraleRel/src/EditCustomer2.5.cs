@@ -24,7 +24,7 @@ namespace DraleRel
                 {
                     Server           = Settings.Default.ServerIp,
                     UserID           = "asistan",
-                    Password         = "<database-password>",
+                    Password         = "asistan_db",
                     Database         = "phonebook",
                     Port             = Convert.ToUInt32(Settings.Default.SqlServerPort),
                     ConnectionTimeout = 60,
