@@ -69,6 +69,7 @@ CREATE TABLE IF NOT EXISTS `Groups` (
 );
 
 -- The program never writes CreatedDate (except the SMS notes): a row's insert time is its default.
+-- Total is the card's text as typed (an empty box saves '').
 CREATE TABLE IF NOT EXISTS Customers (
   RecId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   GroupId INT NOT NULL DEFAULT 0,
@@ -82,7 +83,7 @@ CREATE TABLE IF NOT EXISTS Customers (
   Note TEXT NULL, Note2 TEXT NULL,
   MessageCount INT NOT NULL DEFAULT 0, CallCount INT NOT NULL DEFAULT 0,
   PromiseDate DATETIME NULL, PromiseValue DECIMAL(18,2) NULL, PromiseAgent VARCHAR(20) NULL,
-  Agent VARCHAR(20) NULL, Ssk VARCHAR(50) NULL, Total DECIMAL(18,2) NULL, City VARCHAR(50) NULL,
+  Agent VARCHAR(20) NULL, Ssk VARCHAR(50) NULL, Total VARCHAR(50) NULL, City VARCHAR(50) NULL,
   Phone0Checked TINYINT(1) NOT NULL DEFAULT 0,
   UyapChecked TINYINT(1) NOT NULL DEFAULT 0,
   EsasNo VARCHAR(50) NULL, IcraDairesi VARCHAR(100) NULL, UyapCheckResult TEXT NULL, UyapCheckedDate DATETIME NULL,

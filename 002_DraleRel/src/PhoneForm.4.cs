@@ -33,16 +33,20 @@ namespace DraleRel
                     // The first argument is pipe-separated. "Incoming" takes the customer id from
                     // field 2 and "Outgoing" from field 3, and any other first field is ignored.
                     // Too few fields throw IndexOutOfRange, which is swallowed, so no card opens.
+                    // The card opens once the window shows: during Load, Mono runs OpenCard's
+                    // Invoke on OpenCard's own thread, whose windows then never paint.
                     string[] args = args1[1].Split('|');
                     if (string.Compare(args[0], "Incoming", CultureInfo.CurrentCulture, CompareOptions.IgnoreWidth | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreCase) == 0)
                     {
-                        OpenCard(args[2].ToString().Trim());
+                        string phone = args[2].ToString().Trim();
+                        Shown += (s, e) => OpenCard(phone);
                     }
                     else
                     {
                         if (string.Compare(args[0], "Outgoing", CultureInfo.CurrentCulture, CompareOptions.IgnoreWidth | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreCase) == 0)
                         {
-                            OpenCard(args[3].ToString().Trim());
+                            string phone = args[3].ToString().Trim();
+                            Shown += (s, e) => OpenCard(phone);
                         }
                     }
                 }

@@ -69,14 +69,17 @@ namespace DraleRel
 
                                     MySqlDataReader dtrPhone = dbCmd.ExecuteReader();
                                     int i = 0;
-                                    while (dtrPhone.Read())
+                                    // No customer has the number: one new card (Id 0, tab "0")
+                                    // opens with it as the mobile number. Card 0 has no new card.
+                                    bool unknown = !dtrPhone.HasRows && publicitems.FormVersion != "0";
+                                    while (unknown || dtrPhone.Read())
                                     {
-                                        int CustomerId = Conversions.ToInteger(publicitems.ChkNullToNumber(dtrPhone["RecId"]));
-                                        string CustName = Conversions.ToString(publicitems.ChkNullToNumber(dtrPhone["Name0"]));
+                                        int CustomerId = unknown ? 0 : Conversions.ToInteger(publicitems.ChkNullToNumber(dtrPhone["RecId"]));
+                                        string CustName = unknown ? "" : Conversions.ToString(publicitems.ChkNullToNumber(dtrPhone["Name0"]));
                                         // A row whose RecId does not convert to a positive number
                                         // opens no tab. It still counts toward the row counter
                                         // below.
-                                        if (CustomerId > 0)
+                                        if (CustomerId > 0 || unknown)
                                         {
                                             bool AlreadyOpen = false;
                                             foreach (TabPage oTab in tabMenu.TabPages)
@@ -146,6 +149,7 @@ namespace DraleRel
                                                             oEditCustomer.btnCancel.Text = "Kapat";
                                                             oEditCustomer.btnCancel.Tag = CustomerId;
                                                             oEditCustomer.LoadCustomer();
+                                                            if (unknown) oEditCustomer.txtPhone0.Text = PhoneNumber;
                                                             oEditCustomer.btnCancel.Click += new System.EventHandler(btnCloseCustomer_Click);
                                                             oEditCustomer.btnCall0.Click += new System.EventHandler(btnCallCustomer_Click);
                                                             oEditCustomer.btnCall1.Click += new System.EventHandler(btnCallCustomer_Click);
@@ -201,6 +205,7 @@ namespace DraleRel
                                                             }
 
                                                             oEditCustomer.LoadCustomer();
+                                                            if (unknown) oEditCustomer.txtPhone0.Text = PhoneNumber;
                                                             oEditCustomer.btnCancel.Click += new System.EventHandler(btnCloseCustomer_Click);
                                                             oEditCustomer.btnCall0.Click += new System.EventHandler(btnCallCustomer_Click);
                                                             oEditCustomer.btnCall1.Click += new System.EventHandler(btnCallCustomer_Click);
@@ -227,7 +232,7 @@ namespace DraleRel
                                         // The query's Limit 5 is the bound that normally applies.
                                         // This check only ends the loop once a sixth row has been
                                         // handled.
-                                        if (i >= 5)
+                                        if (i >= 5 || unknown)
                                         {
                                             break;
                                         }
