@@ -184,7 +184,7 @@ namespace DevExpress.XtraEditors {
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override Control CreatePopupContent() {
-            var list = new ListBox { Width = Math.Max(Width, 80), IntegralHeight = false };
+            var list = new ListBox { Font = Font, Width = Math.Max(Width, 80), IntegralHeight = false };
             foreach(object item in Properties.Items) list.Items.Add(Properties.Items.GetItemDescription(item));
             list.Height = Math.Min(200, Math.Max(1, list.Items.Count) * list.ItemHeight + 4);
             list.SelectedIndex = selectedIndex;

@@ -1,6 +1,7 @@
 // Stand-in for the editor suite's grid: GridControl shows the rows of its DataSource table in a
 // WinForms DataGridView, in the columns its GridView was given (FieldName, caption, visibility,
-// order, display format), with a button per row for a column whose ColumnEdit is a button item.
+// order, display format), with a button per row for a column whose ColumnEdit is a button item
+// and a check box for a check item; RowAutoHeight fits each row to its text.
 // The view raises CustomColumnDisplayText for each cell's text and DoubleClick, reads cell values
 // of the bound table, and keeps its column layout under a registry key.
 using System;
@@ -129,6 +130,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
                     string caption = buttons.Buttons.Count > 0 ? buttons.Buttons[0].Caption : column.Caption;
                     shown = new DataGridViewButtonColumn { Text = string.IsNullOrEmpty(caption) ? "..." : caption, UseColumnTextForButtonValue = true };
                 }
+                else if(column.ColumnEdit is RepositoryItemCheckEdit)
+                    shown = new DataGridViewCheckBoxColumn { DataPropertyName = column.FieldName, SortMode = DataGridViewColumnSortMode.Automatic };
                 else {
                     shown = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, SortMode = DataGridViewColumnSortMode.Automatic };
                     if(column.ColumnEdit is RepositoryItemMemoEdit) shown.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -140,6 +143,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 shown.Tag = column;
                 Table.Columns.Add(shown);
             }
+            Table.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Table.DataSource = GridControl.DataSource;
         }
 
@@ -149,7 +153,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || column.ColumnEdit is RepositoryItemButtonEdit) return;
+            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || column.ColumnEdit is RepositoryItemButtonEdit || column.ColumnEdit is RepositoryItemCheckEdit) return;
             var args = new CustomColumnDisplayTextEventArgs(column, e.Value, column.DisplayFormat.GetDisplayText(e.Value));
             CustomColumnDisplayText?.Invoke(this, args);
             e.Value = args.DisplayText;
