@@ -114,6 +114,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         protected override void OnGridControlChanged() {
             if(GridControl == null) return;
             Table.CellFormatting += OnCellFormatting;
+            Table.CellPainting += OnCellPainting;
             Table.CellContentClick += OnCellContentClick;
             Table.CellDoubleClick += (s, e) => { if(e.RowIndex >= 0) DoubleClick?.Invoke(this, EventArgs.Empty); };
             Bind();
@@ -143,8 +144,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 shown.Tag = column;
                 Table.Columns.Add(shown);
             }
-            Table.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Table.DataSource = GridControl.DataSource;
+            if(OptionsView.RowAutoHeight) Table.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
         }
 
         internal void OnColumnChanged(GridColumn column) {
@@ -158,6 +159,15 @@ namespace DevExpress.XtraGrid.Views.Grid {
             CustomColumnDisplayText?.Invoke(this, args);
             e.Value = args.DisplayText;
             e.FormattingApplied = true;
+        }
+
+        /// <summary>Mono's cells draw a single line, so memo cells draw each of their lines here.</summary>
+        void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e) {
+            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || !(column.ColumnEdit is RepositoryItemMemoEdit)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            Color color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, e.CellBounds.Height), color, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         void OnCellContentClick(object sender, DataGridViewCellEventArgs e) {
