@@ -1,6 +1,7 @@
 // Stand-in for the editor suite's grid: GridControl shows the rows of its DataSource table in a
 // WinForms DataGridView, in the columns its GridView was given (FieldName, caption, visibility,
-// order, display format), with a button per row for a column whose ColumnEdit is a button item.
+// order, display format), with a button per row for a column whose ColumnEdit is a button item
+// and a check box for a check item; RowAutoHeight fits each row to its text.
 // The view raises CustomColumnDisplayText for each cell's text and DoubleClick, reads cell values
 // of the bound table, and keeps its column layout under a registry key.
 using System;
@@ -113,6 +114,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         protected override void OnGridControlChanged() {
             if(GridControl == null) return;
             Table.CellFormatting += OnCellFormatting;
+            Table.CellPainting += OnCellPainting;
             Table.CellContentClick += OnCellContentClick;
             Table.CellDoubleClick += (s, e) => { if(e.RowIndex >= 0) DoubleClick?.Invoke(this, EventArgs.Empty); };
             Bind();
@@ -129,6 +131,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
                     string caption = buttons.Buttons.Count > 0 ? buttons.Buttons[0].Caption : column.Caption;
                     shown = new DataGridViewButtonColumn { Text = string.IsNullOrEmpty(caption) ? "..." : caption, UseColumnTextForButtonValue = true };
                 }
+                else if(column.ColumnEdit is RepositoryItemCheckEdit)
+                    shown = new DataGridViewCheckBoxColumn { DataPropertyName = column.FieldName, SortMode = DataGridViewColumnSortMode.Automatic };
                 else {
                     shown = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, SortMode = DataGridViewColumnSortMode.Automatic };
                     if(column.ColumnEdit is RepositoryItemMemoEdit) shown.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -141,6 +145,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 Table.Columns.Add(shown);
             }
             Table.DataSource = GridControl.DataSource;
+            if(OptionsView.RowAutoHeight) Table.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
         }
 
         internal void OnColumnChanged(GridColumn column) {
@@ -149,11 +154,20 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || column.ColumnEdit is RepositoryItemButtonEdit) return;
+            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || column.ColumnEdit is RepositoryItemButtonEdit || column.ColumnEdit is RepositoryItemCheckEdit) return;
             var args = new CustomColumnDisplayTextEventArgs(column, e.Value, column.DisplayFormat.GetDisplayText(e.Value));
             CustomColumnDisplayText?.Invoke(this, args);
             e.Value = args.DisplayText;
             e.FormattingApplied = true;
+        }
+
+        /// <summary>Mono's cells draw a single line, so memo cells draw each of their lines here.</summary>
+        void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e) {
+            if(e.RowIndex < 0 || !(Table.Columns[e.ColumnIndex].Tag is GridColumn column) || !(column.ColumnEdit is RepositoryItemMemoEdit)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            Color color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, e.CellBounds.Height), color, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         void OnCellContentClick(object sender, DataGridViewCellEventArgs e) {
