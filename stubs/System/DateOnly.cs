@@ -5,6 +5,7 @@ namespace System {
         readonly int dayNumber;
         DateOnly(int dayNumber) { this.dayNumber = dayNumber; }
         public int DayNumber => dayNumber;
+        public static DateOnly MinValue => new DateOnly(0);
         public static DateOnly FromDateTime(DateTime dateTime) { return new DateOnly((int)(dateTime.Ticks / TimeSpan.TicksPerDay)); }
         public DateTime ToDateTime(TimeOnly time) { return new DateTime(dayNumber * TimeSpan.TicksPerDay + time.Ticks); }
         public static bool operator <(DateOnly left, DateOnly right) { return left.dayNumber < right.dayNumber; }

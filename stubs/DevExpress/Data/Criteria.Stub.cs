@@ -1,0 +1,42 @@
+// Stand-in for the editor suite's criteria language as the library's search files use it: the
+// find-panel parser that splits a search text into words, and the full-text "contains" helper that
+// builds a criteria from those words over given columns. A criteria here is only its text, e.g.
+// Contains([Name], 'ab') And Contains([Name], 'cd').
+using System.Linq;
+using DevExpress.Data.Helpers;
+
+namespace DevExpress.Data.Helpers {
+    public partial class FindSearchParserResults {
+        public FindSearchParserResults(string[] words) { Words = words; }
+        public string[] Words { get; }
+    }
+
+    /// <summary>Splits a search text into its words.</summary>
+    public partial class FindSearchParser {
+        public FindSearchParserResults Parse(string text) {
+            return new FindSearchParserResults((text ?? string.Empty).Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries));
+        }
+    }
+}
+
+namespace DevExpress.Data.Filtering {
+    /// <summary>A criteria held as its text.</summary>
+    public partial class TextCriteriaOperator : CriteriaOperator {
+        readonly string text;
+        public TextCriteriaOperator(string text) { this.text = text; }
+        public override string ToString() { return text; }
+    }
+
+    public static partial class DxFtsContainsHelper {
+        /// <summary>Each word must match in one of the columns (by the condition); null when there are no words.</summary>
+        public static CriteriaOperator Create(string[] columns, FindSearchParserResults result, FilterCondition condition) {
+            if(result == null || result.Words.Length == 0 || columns.Length == 0) return null;
+            string function = condition == FilterCondition.StartsWith ? "StartsWith" : "Contains";
+            var perWord = result.Words.Select(word => {
+                var parts = columns.Select(c => function + "([" + c + "], '" + word.Replace("'", "''") + "')").ToArray();
+                return parts.Length == 1 ? parts[0] : "(" + string.Join(" Or ", parts) + ")";
+            });
+            return new TextCriteriaOperator(string.Join(" And ", perWord));
+        }
+    }
+}
