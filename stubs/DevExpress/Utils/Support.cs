@@ -73,13 +73,14 @@ namespace DevExpress.XtraEditors.Controls {
     public enum StringId { LookUpColumnDefaultName, FilterShowAll }
 
     /// <summary>The editors' user-interface strings, in English.</summary>
-    public class Localizer {
+    public partial class Localizer : DevExpress.Utils.Localization.XtraLocalizer {
         public static Localizer Active { get; set; } = new Localizer();
+        /// <summary>The string, reported to the localizer's listeners as it is asked for.</summary>
         public virtual string GetLocalizedString(StringId id) {
             switch(id) {
-                case StringId.LookUpColumnDefaultName: return "Column";
-                case StringId.FilterShowAll: return "(Select All)";
-                default: return id.ToString();
+                case StringId.LookUpColumnDefaultName: return Report(id, "Column");
+                case StringId.FilterShowAll: return Report(id, "(Select All)");
+                default: return Report(id, id.ToString());
             }
         }
     }
