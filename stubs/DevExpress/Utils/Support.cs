@@ -70,7 +70,10 @@ namespace DevExpress.XtraEditors.Internal { static class NamespacePlaceholder { 
 namespace DevExpress.XtraEditors.EditorExceptions { static class NamespacePlaceholder { } }
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum StringId { LookUpColumnDefaultName, FilterShowAll }
+    public enum StringId {
+        LookUpColumnDefaultName, FilterShowAll, ColorPickRedValidationMsg, ColorPickGreenValidationMsg, ColorPickBlueValidationMsg,
+        ColorPickOpacityValidationMsg, ColorPickColorHexValidationMsg
+    }
 
     /// <summary>The editors' user-interface strings, in English.</summary>
     public partial class Localizer : DevExpress.Utils.Localization.XtraLocalizer {

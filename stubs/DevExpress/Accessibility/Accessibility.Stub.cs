@@ -1,0 +1,153 @@
+// Stand-in for the editor suite's accessibility layer that the library's accessible objects build
+// on: the accessible object base (role, name, state, value, default action and children, asked
+// through virtual methods), its control and editor kinds, the accessibility strings and the UI
+// Automation pattern interfaces. The objects answer questions; nothing is sent to a screen reader.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.Accessibility {
+    public enum AccStringId { DefaultActionCheck, DefaultActionUnCheck, DefaultActionClick, ShowMenu, HideMenu, GridRowName, GridRowActionActivate }
+
+    /// <summary>The accessibility strings, in English.</summary>
+    public partial class AccLocalizer {
+        public static AccLocalizer Active { get; set; } = new AccLocalizer();
+        public virtual string GetLocalizedString(AccStringId id) {
+            switch(id) {
+                case AccStringId.DefaultActionCheck: return "Check";
+                case AccStringId.DefaultActionUnCheck: return "Uncheck";
+                case AccStringId.DefaultActionClick: return "Press";
+                case AccStringId.ShowMenu: return "Show Menu";
+                case AccStringId.HideMenu: return "Hide Menu";
+                case AccStringId.GridRowName: return "Row {0}";
+                default: return "Activate";
+            }
+        }
+    }
+
+    public enum ChildType { Item, Edit, ListItem }
+
+    /// <summary>How many children of each kind an object has.</summary>
+    public partial class ChildrenInfo : Dictionary<string, int> {
+        public ChildrenInfo() { }
+        public ChildrenInfo(ChildType type, int count) { this[type] = count; }
+        public int this[ChildType type] { get { return TryGetValue(type.ToString(), out int n) ? n : 0; } set { this[type.ToString()] = value; } }
+    }
+
+    public partial class AccessibleCustomInfo {
+        public AccessibleCustomInfo(object owner) { Owner = owner; }
+        public object Owner { get; }
+    }
+
+    /// <summary>
+    /// An accessible object: its role, name, state, value and default action come from the virtual
+    /// Get methods; its children are rebuilt (OnChildrenCountChanged) whenever their counts change.
+    /// </summary>
+    public partial class BaseAccessible : IDisposable {
+        readonly List<BaseAccessible> children = new List<BaseAccessible>();
+        ChildrenInfo lastInfo;
+        public BaseAccessible Parent { get; private set; }
+        public AccessibleCustomInfo CustomInfo { get; set; }
+        public AccessibleRole Role { get { return GetRole(); } }
+        public string Name { get { return GetName(); } }
+        public AccessibleStates State { get { return GetState(); } }
+        public string DefaultAction { get { return GetDefaultAction(); } }
+        public void PerformDefaultAction() { DoDefaultAction(); }
+        public virtual string Value { get { return null; } set { } }
+        public virtual Rectangle ClientBounds { get { return Rectangle.Empty; } }
+        public virtual Control GetOwnerControl() { return Parent?.GetOwnerControl(); }
+        public virtual object GetOwner() { return null; }
+        public IList<BaseAccessible> Children { get { EnsureChildren(); return children; } }
+        protected virtual AccessibleRole GetRole() { return AccessibleRole.Default; }
+        protected virtual string GetName() { return null; }
+        protected virtual AccessibleStates GetState() { return AccessibleStates.None; }
+        protected virtual string GetDefaultAction() { return null; }
+        protected virtual void DoDefaultAction() { }
+        protected virtual string GetAutomationId() { return GetOwnerControl()?.Name; }
+        protected virtual object GetPatternProvider(UIAutomation.AutomationPattern pattern) { return null; }
+        protected virtual ChildrenInfo GetChildrenInfo() { return null; }
+        protected virtual void OnChildrenCountChanged() { }
+        protected void AddChild(BaseAccessible child) { child.Parent = this; children.Add(child); }
+        protected void ForceUpdateChildren() { lastInfo = null; EnsureChildren(); }
+        void EnsureChildren() {
+            ChildrenInfo info = GetChildrenInfo();
+            if(lastInfo != null && SameCounts(lastInfo, info)) return;
+            lastInfo = info ?? new ChildrenInfo();
+            foreach(BaseAccessible child in children) child.Dispose();
+            children.Clear();
+            OnChildrenCountChanged();
+        }
+        static bool SameCounts(ChildrenInfo a, ChildrenInfo b) {
+            if(b == null) return a.Count == 0;
+            if(a.Count != b.Count) return false;
+            foreach(var pair in a) if(!b.TryGetValue(pair.Key, out int n) || n != pair.Value) return false;
+            return true;
+        }
+        protected string GetString(AccStringId id) { return AccLocalizer.Active.GetLocalizedString(id); }
+        protected string RemoveMnemonic(string text) { return text?.Replace("&&", "\u0001").Replace("&", "").Replace("\u0001", "&"); }
+        public virtual void Dispose() { }
+    }
+
+    public partial class BaseControlAccessible : BaseAccessible {
+        public BaseControlAccessible(Control control) { Control = control; }
+        public Control Control { get; }
+        public override Control GetOwnerControl() { return Control; }
+        public override Rectangle ClientBounds { get { return Control == null ? Rectangle.Empty : Control.ClientRectangle; } }
+        protected override string GetName() { return Control?.AccessibleName ?? Control?.Text; }
+        protected override AccessibleStates GetState() {
+            AccessibleStates state = AccessibleStates.None;
+            if(Control == null) return state;
+            if(Control.CanFocus) state |= AccessibleStates.Focusable;
+            if(Control.Focused) state |= AccessibleStates.Focused;
+            if(!Control.Enabled) state |= AccessibleStates.Unavailable;
+            if(!Control.Visible) state |= AccessibleStates.Invisible;
+            return state;
+        }
+    }
+
+    /// <summary>An editor's accessible object: the editor's settings (Item) and the editor itself (Edit, when it has one).</summary>
+    public partial class BaseEditAccessible : BaseAccessible {
+        public BaseEditAccessible(RepositoryItem item) { Item = item; }
+        public RepositoryItem Item { get; }
+        public BaseEdit Edit { get { return Item?.OwnerEdit; } }
+        public override Control GetOwnerControl() { return Edit; }
+        public override Rectangle ClientBounds { get { return Edit == null ? Rectangle.Empty : Edit.ClientRectangle; } }
+        protected override string GetName() { return Edit?.AccessibleName; }
+        public override string Value { get { return Edit?.Text; } set { if(Edit != null) Edit.Text = value; } }
+        protected override AccessibleStates GetState() {
+            AccessibleStates state = AccessibleStates.Focusable;
+            if(Edit == null) return state;
+            if(Edit.ContainsFocus) state |= AccessibleStates.Focused;
+            if(Item.ReadOnly) state |= AccessibleStates.ReadOnly;
+            if(!Edit.Enabled) state |= AccessibleStates.Unavailable;
+            return state;
+        }
+    }
+
+    public partial class PopupEditAccessible : BaseEditAccessible {
+        public PopupEditAccessible(RepositoryItem item) : base(item) { }
+        public BaseAccessible Text { get { return this; } }
+    }
+}
+
+namespace DevExpress.UIAutomation {
+    public enum AutomationPattern { ExpandCollapse, RangeValue }
+    public enum ExpandCollapseState { Collapsed, Expanded, PartiallyExpanded, LeafNode }
+    public partial interface IExpandCollapseProvider {
+        void Expand();
+        void Collapse();
+        ExpandCollapseState ExpandCollapseState { get; }
+    }
+    public partial interface IRangeValueProvider {
+        bool IsReadOnly { get; }
+        double Minimum { get; }
+        double Maximum { get; }
+        double Value { get; }
+        double SmallChange { get; }
+        double LargeChange { get; }
+        void SetValue(double value);
+    }
+}
