@@ -33,3 +33,12 @@ namespace DevExpress.XtraEditors {
         protected internal virtual bool ShouldDrawCellFocusRect { get { return true; } }
     }
 }
+
+namespace DevExpress.XtraEditors.Repository {
+    /// <summary>The date editor's settings answer its value converter: values pass unparsed and unformatted.</summary>
+    public partial class RepositoryItemDateEdit : IDateTimeOwner {
+        public object NullDate { get; set; }
+        public ConvertEditValueEventArgs DoParseEditValue(object value) { return new ConvertEditValueEventArgs(value); }
+        public ConvertEditValueEventArgs DoFormatEditValue(object value) { return new ConvertEditValueEventArgs(value); }
+    }
+}

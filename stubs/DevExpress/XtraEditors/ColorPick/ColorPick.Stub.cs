@@ -11,12 +11,14 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils.Extensions {
     public static partial class ControlExtensions {
-        /// <summary>Binds the control's property to the source's member of that name (or of the property's name).</summary>
+        /// <summary>Binds the control's property to the source's member of that name (or of the property's name); a change the source reports is read at once.</summary>
         public static Binding Bind(Control control, object source, string propertyName, string dataMember, ConvertEventHandler format, ConvertEventHandler parse) {
             var binding = new Binding(propertyName, source, dataMember ?? propertyName, true, DataSourceUpdateMode.OnPropertyChanged);
             if(format != null) binding.Format += format;
             if(parse != null) binding.Parse += parse;
             control.DataBindings.Add(binding);
+            if(source is INotifyPropertyChanged notifying)
+                notifying.PropertyChanged += (s, e) => { if(e.PropertyName == binding.BindingMemberInfo.BindingMember) binding.ReadValue(); };
             return binding;
         }
         public static bool IsRightToLeft(Control control) { return control != null && control.RightToLeft == RightToLeft.Yes; }

@@ -1,11 +1,10 @@
 // Stand-in for the editor suite's diagnostic parts that the library's diagnostic panels build on:
 // the panel base (a grid bound to the panel's list, "show all" and update/reset), the GUI resource
-// and handle counters (they count what this process can see: its handles, its open forms and the
-// window handles of their controls by type), the localizer with its query events, the text painter
+// and handle counters (they count what this process can see: its open forms and the window
+// handles of their controls, by type for the spy), the localizer with its query events, the text painter
 // that can be replaced, and the file-path behavior.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,7 +25,6 @@ namespace DevExpress.XtraEditors.Internal {
             dataGridView.BindingContext = new BindingContext();
             dataGridView.DataSource = GetDataSource();
             SetUpColumns();
-            InitializeAdditionalComponents();
             AutoUpdate = AutoUpdateInitialState == true;
         }
         public bool ShowAll { get { return showAll; } set { showAll = value; DoUpdateData(false); } }
@@ -47,11 +45,13 @@ namespace DevExpress.XtraEditors.Internal {
         protected virtual bool? AutoUpdateInitialState { get { return null; } }
         protected virtual string GetShowAllCaption() { return "Show All"; }
         protected virtual void InitializeAdditionalComponents() { }
+        /// <summary>The panel's additional controls are made when it loads.</summary>
+        protected override void OnLoad(EventArgs e) { InitializeAdditionalComponents(); base.OnLoad(e); }
     }
 }
 
 namespace DevExpress.Utils.Diagnostics {
-    /// <summary>The process's countable resources: its handles and its open forms.</summary>
+    /// <summary>The resources this process can count: the window handles of its open forms' controls, and those forms.</summary>
     public static partial class GUIResources {
         public partial class Handle {
             public Handle(string name, int value) { Name = name; Value = value; }
@@ -59,7 +59,9 @@ namespace DevExpress.Utils.Diagnostics {
             public int Value { get; }
         }
         public static IEnumerable<Handle> GetHandles() {
-            yield return new Handle("Process Handles", Process.GetCurrentProcess().HandleCount);
+            Func<Control, int> count = null;
+            count = c => (c.IsHandleCreated ? 1 : 0) + c.Controls.Cast<Control>().Sum(count);
+            yield return new Handle("Window Handles", Application.OpenForms.Cast<Form>().ToArray().Sum(count));
             yield return new Handle("Open Forms", Application.OpenForms.Count);
             yield return new Handle("ImageList Image", 0);
         }
@@ -124,7 +126,7 @@ namespace DevExpress.Utils.Localization {
         }
         /// <summary>Reports an untranslated (English) string of this localizer and returns it.</summary>
         protected string Report(object id, string value) {
-            string resourceId = GetType().FullName + "." + id;
+            string resourceId = id.ToString();
             lock(asked) asked[resourceId] = value;
             var args = new QueryLocalizedStringEventArgs(GetType(), resourceId, value, false);
             QueryLocalizedString?.Invoke(this, args);
