@@ -253,10 +253,10 @@ namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItemTextEdit {
         MaskSettings maskSettings;
         public AnnotationAttributes AnnotationAttributes { get; set; }
-        public MaskSettings MaskSettings { get { return maskSettings ?? (maskSettings = new MaskSettings(Mask, this)); } }
+        public virtual MaskSettings MaskSettings { get { return maskSettings ?? (maskSettings = new MaskSettings(Mask, this)); } }
         /// <summary>Mask settings are in use when parameters were set on them or the model annotates the property.</summary>
         public bool HasMaskSettings { get { return AnnotationAttributes != null || (maskSettings != null && maskSettings.ShouldSerialize()); } }
-        public bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; } }
+        public virtual bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; } }
         public bool BeepOnError { get; set; }
         public void OnUpdateMaskSettings(bool force) { }
         protected internal virtual void OnMaskSettingsChanged(MaskSettings settings, string propertyName) { }

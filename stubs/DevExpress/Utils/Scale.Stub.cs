@@ -25,6 +25,6 @@ namespace DevExpress.Utils.DPI {
 
 namespace DevExpress.XtraEditors {
     public partial class BaseControl {
-        protected ScaleHelper ScaleDPI { get; } = new ScaleHelper(1f);
+        public ScaleHelper ScaleDPI { get; } = new ScaleHelper(1f);
     }
 }

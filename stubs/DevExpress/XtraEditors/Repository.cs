@@ -19,7 +19,7 @@ namespace DevExpress.XtraEditors.Mask {
 namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItem : Component, ISupportInitialize {
         public string Name { get; set; }
-        public bool AutoHeight { get; set; } = true;
+        public virtual bool AutoHeight { get; set; } = true;
         bool readOnly;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OwnerEdit?.OnPropertiesChanged(); } }
         /// <summary>The editor these settings belong to, or null for an item of a grid column.</summary>
@@ -35,15 +35,15 @@ namespace DevExpress.XtraEditors.Repository {
     }
 
     public partial class RepositoryItemTextEdit : RepositoryItem {
-        public MaskProperties Mask { get; } = new MaskProperties();
-        public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public virtual MaskProperties Mask { get; } = new MaskProperties();
+        public virtual FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public virtual FormatInfo EditFormat { get; } = new FormatInfo();
     }
 
     public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         TextEditStyles textEditStyle;
-        public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OwnerEdit?.OnPropertiesChanged(); } }
+        public virtual TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OwnerEdit?.OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
         public event EventHandler Click;
         /// <summary>Raises Click and then ButtonClick for the given button, as a press does.</summary>
