@@ -30,9 +30,11 @@ namespace DevExpress.Data.Filtering {
     public abstract partial class CriteriaOperator { }
 }
 
-namespace DevExpress.Data.Filtering.Helpers {
+namespace DevExpress.Data {
     public partial interface IDataColumnInfo { string FieldName { get; } }
 }
+
+namespace DevExpress.Data.Filtering.Helpers { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.Data.Helpers {
     public enum FindPanelParserKind { Default, And, Or, Exact, Mixed }
@@ -63,13 +65,6 @@ namespace DevExpress.XtraEditors {
         public int DescaleInteger(int value) { return value; }
         public void IncVisualLayoutUpdate() { visualLayoutUpdate++; }
         public void DecVisualLayoutUpdate() { visualLayoutUpdate--; }
-    }
-}
-
-namespace DevExpress.XtraEditors.ListControls {
-    /// <summary>Only the null test of the list data adapter (the adapter itself is ListControls/ListDataAdapter.cs, not in the build yet).</summary>
-    public partial class ListDataAdapter {
-        protected internal static bool IsNullValue(object editValue) { return editValue == null || editValue is DBNull; }
     }
 }
 
