@@ -57,7 +57,7 @@ namespace DevExpress.XtraEditors {
     /// <summary>A progress bar: its Position, kept within the item's range, is its edit value.</summary>
     public partial class ProgressBarControl : ProgressBarBaseControl {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
-        protected override BaseEditViewInfo CreateViewInfo() { return new ProgressBarBaseViewInfo(Properties); }
+        protected override BaseEditViewInfo CreateViewInfo() { return new ProgressBarViewInfo(Properties); }
         public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
         public int Position {
             get { return Convert.ToInt32(fEditValue); }
