@@ -111,7 +111,7 @@ namespace DevExpress.XtraEditors.Repository {
     /// <summary>An editor's general settings: stored values with their defaults.</summary>
     public partial class RepositoryItem {
         public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", ""); } }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         protected internal virtual bool GetAllowHtmlDraw() { return AllowHtmlDraw == DefaultBoolean.True; }
         public virtual bool RequireDisplayTextSorting { get { return false; } }
         public virtual AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors.Repository {
         public virtual EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public int EditValueChangedDelay { get; set; }
         public virtual bool AllowMouseWheel { get; set; } = true;
-        public virtual DefaultBoolean AllowNullInput { get; set; }
+        public virtual DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         protected virtual bool IsTryGetThreadSafeFuncValid { get { return false; } }
         /// <summary>Copies another item's general settings.</summary>
         public virtual void Assign(RepositoryItem item) {
@@ -160,7 +160,7 @@ namespace DevExpress.XtraEditors.Repository {
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         TextEditAdvancedModeOptions advancedModeOptions;
         public TextEditAdvancedModeOptions AdvancedModeOptions { get { return advancedModeOptions ?? (advancedModeOptions = new TextEditAdvancedModeOptions(this)); } }
-        public DefaultBoolean UseAdvancedMode { get; set; }
+        public DefaultBoolean UseAdvancedMode { get; set; } = DefaultBoolean.Default;
     }
 
     public partial class RepositoryItemButtonEdit {

@@ -59,7 +59,7 @@ namespace DevExpress.XtraPrinting {
         public string Text { get; set; }
         public object Value { get; set; }
         public string TextValueFormatString { get; set; }
-        public DefaultBoolean XlsExportNativeFormat { get; set; }
+        public DefaultBoolean XlsExportNativeFormat { get; set; } = DefaultBoolean.Default;
     }
     public partial class TextBrick : VisualBrick { }
     public partial class MarkupTextBrick : TextBrick {

@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
+using DevExpress.Data.Mask;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
 using Xunit;
 
@@ -29,6 +32,60 @@ namespace Program.Tests.Library
                 vista.CalendarView = CalendarView.Classic;
                 Assert.Equal(CalendarView.Classic, vista.ActualCalendarView);
             }
+        }
+
+        [Fact]
+        public void TouchPickersKeepTheirValue()
+        {
+            var timeEdit = new TimeEdit { EditValue = new DateTime(2024, 5, 1, 14, 35, 20) };
+            timeEdit.Properties.EditMask = "HH:mm:ss";
+            using (var picker = new TouchPopupTimeEditForm(timeEdit))
+            {
+                picker.SetDate(timeEdit.EditValue);
+                var handler = (TimeEditTouchCalendarHandler)picker.TouchCalendar.Handler;
+                Assert.Equal(3, handler.Providers.Count);
+                Assert.Equal(new TimeSpan(14, 35, 20), handler.GetDateTimeFromContainer().TimeOfDay);
+                Assert.Equal(new TimeSpan(14, 35, 20), ((DateTime)picker.OldEditValue).TimeOfDay);
+            }
+            timeEdit.Properties.EditMask = "h:mm tt";
+            timeEdit.Properties.TouchUIMinuteIncrement = 15;
+            using (var picker = new TouchPopupTimeEditForm(timeEdit))
+            {
+                var handler = (TimeEditTouchCalendarHandler)picker.TouchCalendar.Handler;
+                Assert.Equal(new TimeSpan(14, 30, 0), handler.GetDateTimeFromContainer().TimeOfDay);
+            }
+            timeEdit.Properties.EditMask = "HH:mm:ss";
+            timeEdit.Properties.TouchUIMinuteIncrement = 1;
+            using (var span = new TouchTimeEditorPopupForm(timeEdit))
+            {
+                span.SetTime(new TimeSpan(-1, -15, -30));
+                span.TouchCalendar.Handler.SetDate();
+                span.PerformOk();
+                Assert.Equal(new TimeSpan(-1, -15, -30), span.ResultValue);
+                span.OldEditValue = TimeSpan.Zero;
+                span.PerformCancel();
+                Assert.Equal(TimeSpan.Zero, span.ResultValue);
+            }
+        }
+
+        [Fact]
+        public void DateTimeOffsetEditorSettings()
+        {
+            var item = new RepositoryItemDateTimeOffsetEdit { EditMask = "yyyy-MM-dd HH:mm zzz" };
+            var value = new DateTimeOffset(2024, 5, 1, 9, 30, 0, TimeSpan.FromHours(3));
+            Assert.Equal(("DateTimeOffsetEdit", "2024-05-01 09:30 +03:00"), (item.EditorTypeName, item.GetDisplayText(null, value)));
+            item.CustomDisplayText += (s, e) => e.DisplayText = "[" + e.DisplayText + "]";
+            Assert.Equal("[2024-05-01]", item.GetDisplayText(new DevExpress.Utils.FormatInfo { FormatString = "yyyy-MM-dd" }, value));
+            Assert.True(item.TryGetThreadSafeGetDisplayTextFunc(null, out Func<object, string> texter));
+            item.EditMask = "HH:mm";
+            Assert.Equal("[2024-05-01 09:30 +03:00]", texter(value));
+            Assert.Equal(typeof(DateTimeOffsetMaskManager), item.GetDefaultMaskManagerType());
+            Assert.Equal(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.InvariantCulture.DateTimeFormat.LongTimePattern + " zzz",
+                item.GetDefaultEditMask(CultureInfo.InvariantCulture));
+            item.ReadOnly = true;
+            Assert.False(item.IsButtonEnabled(new DevExpress.XtraEditors.Controls.EditorButton()));
+            item.AllowDropDownWhenReadOnly = DevExpress.Utils.DefaultBoolean.True;
+            Assert.True(item.IsButtonEnabled(new DevExpress.XtraEditors.Controls.EditorButton()));
         }
     }
 }

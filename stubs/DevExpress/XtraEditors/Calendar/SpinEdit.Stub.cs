@@ -94,7 +94,7 @@ namespace DevExpress.XtraEditors.Repository {
         protected static readonly object queryCloseUp = new object(), popup = new object(), queryPopUp = new object(), closeUp = new object(), closed = new object();
         public virtual bool ShowPopupShadow { get; set; } = true;
         public virtual bool SuppressMouseEventOnOuterMouseClick { get; set; }
-        public virtual DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
+        public virtual DefaultBoolean AllowDropDownWhenReadOnly { get; set; } = DefaultBoolean.Default;
         public bool IsReadOnlyAllowsDropDown { get { return AllowDropDownWhenReadOnly == DefaultBoolean.True; } }
         public virtual Size PopupFormSize { get; set; }
         public virtual Size PopupFormMinSize { get; set; }
