@@ -147,7 +147,7 @@ namespace DevExpress.Data.Mask.Internal {
     }
 }
 
-namespace DevExpress.Utils.Design {
+namespace DevExpress.XtraEditors {
     [AttributeUsage(AttributeTargets.All)]
     public partial class DXHelpExcludeAttribute : Attribute {
         public DXHelpExcludeAttribute(bool exclude) { Exclude = exclude; }

@@ -32,7 +32,7 @@ namespace DevExpress.Skins {
         public string SkinName { get; }
     }
 
-    public class SkinManager {
+    public partial class SkinManager {
         readonly Dictionary<string, SkinCreator> skins = new Dictionary<string, SkinCreator>();
         public static SkinManager Default { get; } = new SkinManager();
         public void RegisterBonusSkin(SkinCreator creator) { skins[creator.SkinName] = creator; }

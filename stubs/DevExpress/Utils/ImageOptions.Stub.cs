@@ -11,7 +11,7 @@ using DevExpress.Utils.Drawing;
 namespace DevExpress.Utils.Design { public partial interface ISvgPaletteProvider { } }
 namespace DevExpress.Utils.Drawing { public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected } }
 namespace DevExpress.Skins {
-    public enum SkinProductId { Common, Editors }
+    public enum SkinProductId { Common, Editors, Form }
     public partial interface ISkinProvider { }
 }
 
