@@ -53,7 +53,8 @@ namespace DevExpress.XtraEditors.Popup {
 }
 
 namespace DevExpress.XtraEditors.TextEditController {
-    public partial class LookUpEditBaseController {
+    public partial class LookUpEditBaseController : TextEditController {
+        public LookUpEditBaseController(TextEdit owner) : base(owner) { }
         public EventArgs GetEditControllerValueEventArgs() { return null; }
     }
 }
@@ -114,7 +115,6 @@ namespace DevExpress.XtraEditors {
         protected virtual BaseAccessible GetAccessibleToNotify() { return null; }
         protected bool HasAccessible { get { return false; } }
         protected BaseAccessible DXAccessible { get { return null; } }
-        protected object EditController { get { return null; } }
         protected bool CompareEditValue(object a, object b, bool strict) { return Equals(a, b); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); OnEditorLeave(e); }
         protected override void Dispose(bool disposing) { IsDisposing = true; base.Dispose(disposing); }
