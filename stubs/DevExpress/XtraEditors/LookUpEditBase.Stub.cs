@@ -39,7 +39,6 @@ namespace DevExpress.XtraEditors.Controls {
         public object OldValue { get; }
         public object NewValue { get; set; }
     }
-    public partial class PopupAllowClickEventArgs : EventArgs { public bool Allow { get; set; } }
     public partial class ProcessNewValueEventArgs : EventArgs {
         public ProcessNewValueEventArgs(object displayValue) { DisplayValue = displayValue; }
         public object DisplayValue { get; set; }
@@ -60,6 +59,8 @@ namespace DevExpress.XtraEditors.TextEditController {
 }
 
 namespace DevExpress.XtraEditors {
+    public partial class PopupAllowClickEventArgs : EventArgs { public bool Allow { get; set; } }
+
     public enum SearchMode { AutoComplete, AutoFilter, AutoSearch, AutoSuggest, OnlyInPopup }
 
     public partial class InvalidLookUpEditValueTypeException : Exception {

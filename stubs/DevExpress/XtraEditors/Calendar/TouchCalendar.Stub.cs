@@ -265,7 +265,7 @@ namespace DevExpress.XtraEditors.Popup {
         protected bool IsNull(object value) { return value == null || value is DBNull; }
         public object OldEditValue { get; set; }
         public bool IsCancel { get; private set; }
-        public virtual object ResultValue { get { return IsCancel ? OldEditValue : TouchCalendar.Handler.SelectedDate; } }
+        public override object ResultValue { get { return IsCancel ? OldEditValue : TouchCalendar.Handler.SelectedDate; } }
         public void PerformOk() { OnOkButtonClick(); }
         public void PerformCancel() { OnCloseButtonClick(); }
         protected virtual void OnOkButtonClick() { IsCancel = false; DialogResult = DialogResult.OK; }
