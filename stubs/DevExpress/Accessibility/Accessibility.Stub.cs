@@ -151,3 +151,36 @@ namespace DevExpress.UIAutomation {
         void SetValue(double value);
     }
 }
+
+namespace DevExpress.Accessibility {
+    /// <summary>A list control's accessible object: one child per item, asked through the virtual item members.</summary>
+    public partial class ListControlAccessible : BaseControlAccessible {
+        public ListControlAccessible(Control control) : base(control) { }
+        protected virtual int ItemCount { get { return 0; } }
+        protected virtual object SelectedItem { get { return null; } }
+        protected internal virtual int SelectedIndex { get { return -1; } set { } }
+        protected internal virtual Rectangle GetItemRectangle(int index) { return Rectangle.Empty; }
+        protected internal virtual string GetItemText(int index) { return null; }
+        protected internal virtual object GetItemOwner(int index) { return null; }
+        protected virtual void AddItem(int index) { AddChild(new ListControlItemAccessible(this, index)); }
+        protected override AccessibleRole GetRole() { return AccessibleRole.List; }
+        protected override ChildrenInfo GetChildrenInfo() { return new ChildrenInfo(ChildType.ListItem, ItemCount); }
+        protected override void OnChildrenCountChanged() { for(int i = 0; i < ItemCount; i++) AddItem(i); }
+    }
+
+    /// <summary>An item of a list control: its text, bounds and owner come from the list's accessible object.</summary>
+    public partial class ListControlItemAccessible : BaseAccessible {
+        public ListControlItemAccessible(ListControlAccessible listAccessible, int index) { ListAccessible = listAccessible; Index = index; }
+        protected ListControlAccessible ListAccessible { get; }
+        public int Index { get; }
+        protected override AccessibleRole GetRole() { return AccessibleRole.ListItem; }
+        protected override string GetName() { return ListAccessible?.GetItemText(Index); }
+        public override Rectangle ClientBounds { get { return ListAccessible == null ? Rectangle.Empty : ListAccessible.GetItemRectangle(Index); } }
+        public override object GetOwner() { return ListAccessible?.GetItemOwner(Index); }
+        protected override AccessibleStates GetState() {
+            AccessibleStates state = AccessibleStates.Focusable | AccessibleStates.Selectable;
+            if(ListAccessible != null && ListAccessible.SelectedIndex == Index) state |= AccessibleStates.Focused | AccessibleStates.Selected;
+            return state;
+        }
+    }
+}
