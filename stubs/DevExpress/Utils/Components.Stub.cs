@@ -39,13 +39,12 @@ namespace DevExpress.Utils {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object activeObject, ToolTipControlInfo info, Point point) { Info = info; }
         public ToolTipControlInfo Info { get; set; }
     }
-    /// <summary>Shows hints: here it only remembers the one shown.</summary>
+    /// <summary>Shows hints: here it only keeps the object of the one shown.</summary>
     public partial class ToolTipController : Component, IToolTipControllerInternal {
         public static ToolTipController DefaultController { get; } = new ToolTipController();
         public object ActiveObject { get; private set; }
-        public ToolTipControlInfo ShownHint { get; private set; }
-        public void ShowHint(ToolTipControlInfo info) { ShownHint = info; ActiveObject = info?.Object; }
-        public void HideHint() { ShownHint = null; ActiveObject = null; }
+        public void ShowHint(ToolTipControlInfo info) { ActiveObject = info?.Object; }
+        public void HideHint() { ActiveObject = null; }
         void IToolTipControllerInternal.RequestActiveObjectInfo(ToolTipControllerGetActiveObjectInfoEventArgs e) { }
     }
 }

@@ -71,8 +71,7 @@ namespace DevExpress.XtraEditors {
     public partial class MRUEdit : ComboBoxEdit { }
 
     public partial class SearchControl : MRUEdit {
-        public event EventHandler Searched;
-        /// <summary>Applies the search: here it raises Searched.</summary>
-        protected void ActionSearch() { Searched?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Applies the search: no list is filtered here.</summary>
+        protected void ActionSearch() { }
     }
 }

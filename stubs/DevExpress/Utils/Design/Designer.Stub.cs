@@ -1,6 +1,6 @@
 // Stand-in for the editor suite's design-time parts that the library's designer files use: the
 // design assembly with its help service (here the library's own assembly and a help service that
-// remembers the last topic asked for), type and assembly lookup by name, resource and URI images,
+// shows nothing), type and assembly lookup by name, resource and URI images,
 // the collection editor base, the designer group panels, and the search control's provider base.
 using System;
 using System.ComponentModel.Design;
@@ -11,11 +11,10 @@ using DevExpress.Skins;
 using DevExpress.Utils.Drawing;
 
 namespace DevExpress {
-    /// <summary>The design assembly's help service: it keeps the last type and property asked for.</summary>
+    /// <summary>The design assembly's help service: no help viewer exists here.</summary>
     public static partial class HelpService {
         public static readonly string StrDXHelpKeyword = "DevExpress.HelpKeyword";
-        public static string LastTopic { get; private set; }
-        public static void Show(string typeName, string propertyName, IServiceProvider provider) { LastTopic = typeName + "." + propertyName; }
+        public static void Show(string typeName, string propertyName, IServiceProvider provider) { }
     }
 }
 

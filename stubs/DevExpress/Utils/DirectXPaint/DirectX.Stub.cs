@@ -21,8 +21,7 @@ namespace DevExpress.Utils.DirectXPaint {
     /// <summary>The DirectX device of a window; never enabled here.</summary>
     public partial class DirectXProvider {
         public static DefaultBoolean UseDirectXPaint { get; set; } = DefaultBoolean.Default;
-        public static bool AdvancedTitlePaintingDisabled { get; private set; }
-        public static void DisableAdvancedTitlePainting() { AdvancedTitlePaintingDisabled = true; }
+        public static void DisableAdvancedTitlePainting() { }
         public bool Enabled { get { return false; } }
         public DirectXPaint DirectXPaint { get { return null; } }
         public RenderOperationState BeginDraw(GraphicsCache cache) { return RenderOperationState.Failed; }
@@ -118,7 +117,7 @@ namespace DevExpress.Utils.Drawing.Helpers {
         public enum MONITORFROMWINDOW_FLAGS { MONITOR_DEFAULTTONULL, MONITOR_DEFAULTTOPRIMARY, MONITOR_DEFAULTTONEAREST }
         public enum MONITOR_DPI_TYPE { MDT_EFFECTIVE_DPI, MDT_ANGULAR_DPI, MDT_RAW_DPI, MDT_DEFAULT = MDT_EFFECTIVE_DPI }
         public delegate bool EnumWindowsProc(IntPtr hWnd, IntPtr lParam);
-        public struct NativeMessage { public IntPtr hwnd; public int message; public IntPtr wParam; public IntPtr lParam; }
+        public partial struct NativeMessage { public IntPtr hwnd; public int message; public IntPtr wParam; public IntPtr lParam; }
         public static IntPtr MonitorFromPoint(Point point, MONITORFROMWINDOW_FLAGS flags) { return IntPtr.Zero; }
         public static float GetDpiForMonitor(IntPtr monitor, MONITOR_DPI_TYPE type) { return 1f; }
         public static int GetInt(IntPtr value) { return unchecked((int)value.ToInt64()); }

@@ -1,7 +1,7 @@
 // Stand-in for the editor suite's drag-and-drop behavior that the library's list-box drag source
 // plugs into: the behavior registry (which source class serves which control type, and which are
 // suppressed), the source base with its drag events and their arguments, and the drag preview
-// context. No system drag loop runs here: DoDragDrop only records its arguments, and the preview
+// context. No system drag loop runs here: DoDragDrop starts nothing, and the preview
 // renders a plain bitmap.
 using System;
 using System.Collections.Generic;
@@ -81,8 +81,7 @@ namespace DevExpress.Utils.DragDrop {
     public abstract partial class DragDropBehaviorSourceBase<T> : IDisposable where T : class {
         protected DragDropBehaviorSourceBase(T owner) { Owner = owner; }
         public T Owner { get; }
-        public DoDragDropEventArgs LastDragDrop { get; private set; }
-        protected void DoDragDrop(DoDragDropEventArgs args) { LastDragDrop = args; }
+        protected void DoDragDrop(DoDragDropEventArgs args) { }
         public virtual void EndDragDrop(EndDragDropEventArgs e) { }
         public abstract void DragDrop(DragDropEventArgs e);
         public abstract void DragEnter(DragEnterEventArgs e);

@@ -51,9 +51,8 @@ namespace DevExpress.Utils.Html {
     public partial class DxHtmlRootElement : DxHtmlElement {
         internal IDxHtmlClient Client { get; set; }
         public DxHtmlLayoutChangeActions PendingChanges { get; private set; }
-        public bool IsReleased { get; private set; }
         public void LayoutChanged(DxHtmlLayoutChangeActions changes) { PendingChanges = changes; }
-        public void Release() { IsReleased = true; }
+        public void Release() { }
         public void ResetDynamicState() { }
         /// <summary>Each element with text takes one line of the font's height, down the given width; the size used is returned.</summary>
         public Size Calc(GraphicsCacheDxHtmlWrapper cache, Point location, Size containerSize, Font font, Color textColor) {

@@ -72,7 +72,7 @@ namespace DevExpress.Utils.MVVM {
         }
     }
 
-    sealed class Unbinder : IDisposable {
+    sealed partial class Unbinder : IDisposable {
         Action unbind;
         public Unbinder(Action unbind) { this.unbind = unbind; }
         public void Dispose() { unbind?.Invoke(); unbind = null; }

@@ -200,7 +200,7 @@ namespace DevExpress.XtraEditors.Popups {
         public void OnMouseMove(MouseEventArgs e) { }
         public void OnMouseWheel(MouseEventArgs e) { }
         public void OnKeyDown(KeyEventArgs e) { }
-        sealed class PickItems : Collection<object> {
+        sealed partial class PickItems : Collection<object> {
             readonly CalendarPickItemsContainer owner;
             public PickItems(CalendarPickItemsContainer owner) { this.owner = owner; }
             protected override void InsertItem(int index, object item) { base.InsertItem(index, item); owner.panels[item] = new PickItemsPanel(item as IItemsProvider); }
@@ -275,8 +275,7 @@ namespace DevExpress.XtraEditors.Popup {
 
 namespace DevExpress.XtraEditors.Design {
     public partial class TimeSpanUITypeEditor : System.Drawing.Design.UITypeEditor {
-        public bool DropDownClosed { get; private set; }
-        public void CloseDropDown() { DropDownClosed = true; }
+        public void CloseDropDown() { }
     }
 }
 

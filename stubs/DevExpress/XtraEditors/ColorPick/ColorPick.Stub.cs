@@ -82,7 +82,6 @@ namespace DevExpress.XtraEditors.ColorPick.Picker {
     public partial class SimpleColorPickControlController : INotifyPropertyChanged {
         Color color = Color.Empty;
         public event PropertyChangedEventHandler PropertyChanged;
-        public event EventHandler ColorChanged;
         public bool ShowPreview { get; set; } = true;
         public bool AllowTransparency { get; set; } = true;
         public Color Color {
@@ -92,7 +91,6 @@ namespace DevExpress.XtraEditors.ColorPick.Picker {
                 color = value;
                 foreach(string name in new[] { "Color", "HexColor", "RDecColor", "GDecColor", "BDecColor", "ADecColor", "Alpha", "XValue", "YValue", "ZValue", "ZColor" })
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
-                ColorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         public string HexColor {

@@ -78,8 +78,7 @@ namespace DevExpress.XtraEditors.TextEditController {
         public TextEditController(TextEdit owner) { Owner = new TextEditControllerOwner(owner); }
         public TextEditControllerOwner Owner { get; }
         public object AnimationId { get; } = new object();
-        public int RedrawCount { get; private set; }
-        public void Redraw(bool updateLayout) { RedrawCount++; Owner.Instance.Invalidate(); }
+        public void Redraw(bool updateLayout) { Owner.Instance.Invalidate(); }
     }
 
     /// <summary>The controller's animations: whether the caret blinks, and the selection's animation length.</summary>
@@ -177,9 +176,9 @@ namespace DevExpress.Utils.Drawing.Helpers {
     public static partial class NativeMethods {
         public const int RGN_AND = 1;
         [StructLayout(LayoutKind.Sequential)]
-        public struct SIZE { public int Width; public int Height; }
+        public partial struct SIZE { public int Width; public int Height; }
         [StructLayout(LayoutKind.Sequential)]
-        public struct RECT {
+        public partial struct RECT {
             public int Left, Top, Right, Bottom;
             public RECT(Rectangle r) { Left = r.Left; Top = r.Top; Right = r.Right; Bottom = r.Bottom; }
         }
