@@ -11,7 +11,7 @@ namespace Program.Tests.Library
     public class CalendarTests
     {
         [Fact]
-        public void DateValuesWeekNumbersAndTheVistaCalendar()
+        public void DateValuesPickersVistaCalendarAndDateTimeOffsetSettings()
         {
             var converter = new DateEditValueConverter(new RepositoryItemDateEdit());
             var day = new DateTime(2024, 2, 29, 13, 45, 0);
@@ -32,11 +32,7 @@ namespace Program.Tests.Library
                 vista.CalendarView = CalendarView.Classic;
                 Assert.Equal(CalendarView.Classic, vista.ActualCalendarView);
             }
-        }
 
-        [Fact]
-        public void TouchPickersKeepTheirValue()
-        {
             var timeEdit = new TimeEdit { EditValue = new DateTime(2024, 5, 1, 14, 35, 20) };
             timeEdit.Properties.EditMask = "HH:mm:ss";
             using (var picker = new TouchPopupTimeEditForm(timeEdit))
@@ -66,11 +62,7 @@ namespace Program.Tests.Library
                 span.PerformCancel();
                 Assert.Equal(TimeSpan.Zero, span.ResultValue);
             }
-        }
 
-        [Fact]
-        public void DateTimeOffsetEditorSettings()
-        {
             var item = new RepositoryItemDateTimeOffsetEdit { EditMask = "yyyy-MM-dd HH:mm zzz" };
             var value = new DateTimeOffset(2024, 5, 1, 9, 30, 0, TimeSpan.FromHours(3));
             Assert.Equal(("DateTimeOffsetEdit", "2024-05-01 09:30 +03:00"), (item.EditorTypeName, item.GetDisplayText(null, value)));
