@@ -17,12 +17,8 @@ using DevExpress.Data.Controls.ExpressionEditor;
 using DevExpress.Data.Filtering;
 
 namespace DevExpress.Data {
-    public partial class DataColumnInfo {
-        public string Caption { get { return PropertyDescriptor.DisplayName; } }
-        public Type Type { get { return PropertyDescriptor.PropertyType; } }
-    }
-
     public partial interface IDataColumnInfo {
+        string FieldName { get; }
         string Caption { get; }
         Type FieldType { get; }
         List<IDataColumnInfo> Columns { get; }
@@ -303,4 +299,3 @@ namespace DevExpress.Data.Internal {
     }
 }
 
-namespace DevExpress.Data.Utils.SearchFilter { static partial class NamespacePlaceholder { } }

@@ -25,7 +25,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.Utils.Menu { public partial interface IDXMenuManager { } }
-namespace DevExpress.Utils.Html.Internal { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Design {
     [AttributeUsage(AttributeTargets.Property)]
     public partial class SmartTagSearchNestedPropertiesAttribute : Attribute { }
@@ -45,14 +44,6 @@ namespace DevExpress.Utils.Frames {
 }
 
 namespace DevExpress.Utils.Drawing {
-    public partial class ObjectInfoArgs {
-        public GraphicsCache Cache { get; set; }
-        public Rectangle Bounds { get; set; }
-        public ObjectState State { get; set; }
-    }
-    public partial class ObjectPainter {
-        public virtual void DrawObject(ObjectInfoArgs e) { }
-    }
     public partial class BorderObjectInfoArgs : ObjectInfoArgs {
         public BorderObjectInfoArgs(GraphicsCache cache, AppearanceObject appearance, Rectangle bounds, ObjectState state) {
             Cache = cache; Appearance = appearance; Bounds = bounds; State = state;
@@ -74,12 +65,6 @@ namespace DevExpress.Utils {
     }
 }
 
-namespace DevExpress.XtraEditors.ViewInfo {
-    public partial class BaseControlViewInfo {
-        public AppearanceObject PaintAppearance { get; } = new AppearanceObject();
-    }
-}
-
 namespace DevExpress.XtraEditors.Drawing {
     public partial class ControlGraphicsInfoArgs : ObjectInfoArgs {
         public ControlGraphicsInfoArgs(BaseControlViewInfo viewInfo, GraphicsCache cache, Rectangle bounds) { ViewInfo = viewInfo; Cache = cache; Bounds = bounds; }
@@ -91,10 +76,6 @@ namespace DevExpress.XtraEditors.Drawing {
     public static partial class BorderHelper {
         public static BorderPainter GetPainter(BorderStyles style, LookAndFeel.UserLookAndFeel lookAndFeel) { return new BorderPainter(); }
     }
-}
-
-namespace DevExpress.XtraEditors.Controls {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 }
 
 namespace DevExpress.XtraEditors.ColumnFilter {
@@ -120,8 +101,6 @@ namespace DevExpress.XtraEditors {
     public static partial class WindowsFormsSettings {
         public static WindowsFormsSettingsCompatibilityMode DefaultSettingsCompatibilityMode { get; set; } = WindowsFormsSettingsCompatibilityMode.Latest;
     }
-
-    public static partial class CategoryName { public const string Events = "Events"; }
 
     public enum FormShowMode { Default, AfterInitialization }
     public partial class XtraForm {

@@ -29,10 +29,6 @@ namespace DevExpress.Data.Filtering {
     public abstract partial class CriteriaOperator { }
 }
 
-namespace DevExpress.Data {
-    public partial interface IDataColumnInfo { string FieldName { get; } }
-}
-
 namespace DevExpress.Data.Helpers {
     public enum FindPanelParserKind { Default, And, Or, Exact, Mixed }
 
@@ -65,13 +61,6 @@ namespace DevExpress.XtraEditors {
     }
 }
 
-namespace DevExpress.XtraEditors.ListControls {
-    /// <summary>Only the null test of the list data adapter (the adapter itself is ListControls/ListDataAdapter.cs, not in the build yet).</summary>
-    public partial class ListDataAdapter {
-        protected internal static bool IsNullValue(object editValue) { return editValue == null || editValue is DBNull; }
-    }
-}
-
 namespace DevExpress.XtraEditors.Controls {
     public partial class LookUpColumnInfoCollection {
         public int IndexOf(LookUpColumnInfo column) { return List.IndexOf(column); }
@@ -101,8 +90,8 @@ namespace DevExpress.XtraEditors.Popup {
 
     /// <summary>The popup's state: search and sort headers (visible-column indexes), grid and row sizes, column widths.</summary>
     public partial class PopupLookUpEditFormViewInfo {
-        public PopupLookUpEditFormViewInfo(PopupLookUpEditForm form) { Form = form; }
-        public PopupLookUpEditForm Form { get; }
+        public PopupLookUpEditFormViewInfo(PopupLookUpEditForm form) : base(form) { }
+        public new PopupLookUpEditForm Form { get { return (PopupLookUpEditForm)base.Form; } }
         public int AutoSearchHeaderIndex { get; set; } = -1;
         public int SortHeaderIndex { get; set; } = -1;
         public Rectangle GridRect { get; set; }
@@ -140,7 +129,7 @@ namespace DevExpress.XtraEditors.Repository {
         public void CancelUpdate() { lockUpdate--; }
     }
 
-    public partial class LookUpListDataAdapter {
+    public partial class LookUpListDataAdapter : DevExpress.XtraEditors.ListControls.ListDataAdapter {
         public void SortBySortColumn() { }
     }
 

@@ -55,12 +55,11 @@ namespace DevExpress.Skins {
     public static partial class CommonSkins { public const string SkinHighlightedItem = "HighlightedItem"; }
     public static partial class EditorsSkins { public const string SkinEditorButton = "EditorButton"; }
 }
-namespace DevExpress.XtraEditors.NodeCache { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.XtraEditors {
     public static partial class CategoryName {
         public const string Appearance = "Appearance", Behavior = "Behavior", Data = "Data", Layout = "Layout",
-            Properties = "Properties", PropertyChanged = "Property Changed";
+            Properties = "Properties", PropertyChanged = "Property Changed", Events = "Events", Focus = "Focus";
     }
 
     /// <summary>Enum values, their display texts and their flag structure, for the items built from an enum.</summary>

@@ -168,4 +168,3 @@ namespace DevExpress.XtraEditors {
     }
 }
 
-namespace DevExpress.Utils.Serializing.Helpers { static partial class NamespacePlaceholder { } }
