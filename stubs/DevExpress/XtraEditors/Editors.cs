@@ -56,7 +56,11 @@ namespace DevExpress.XtraEditors {
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
         }
-        protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+        /// <summary>The settings of this editor: RepositoryItem + EditorTypeName when that class exists.</summary>
+        protected virtual RepositoryItem CreateRepositoryItem() {
+            Type type = typeof(RepositoryItem).Assembly.GetType(typeof(RepositoryItem).Namespace + ".RepositoryItem" + EditorTypeName);
+            return type != null ? (RepositoryItem)Activator.CreateInstance(type) : new RepositoryItem();
+        }
         public RepositoryItem Properties { get { return properties; } }
         public StyleController StyleController { get; set; }
         public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
