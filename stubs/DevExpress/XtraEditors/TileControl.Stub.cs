@@ -137,7 +137,7 @@ namespace DevExpress.XtraEditors {
         public int Add(TileGroup group) { return List.Add(group); }
         protected override void OnInsertComplete(int index, object value) { ((TileGroup)value).Groups = this; Owner?.OnPropertiesChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((TileGroup)value).Groups = null; Owner?.OnPropertiesChanged(); }
-        IEnumerator<TileGroup> IEnumerable<TileGroup>.GetEnumerator() { return List.Cast<TileGroup>().GetEnumerator(); }
+        IEnumerator<TileGroup> IEnumerable<TileGroup>.GetEnumerator() { return InnerList.Cast<TileGroup>().GetEnumerator(); }
     }
 
     public partial class TileItemCollection : CollectionBase, IEnumerable<TileItem>, IDisposable {
@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors {
         protected override void OnInsertComplete(int index, object value) { ((TileItem)value).Group = Owner; }
         protected override void OnRemoveComplete(int index, object value) { ((TileItem)value).Group = null; }
         protected override void OnClear() { foreach(TileItem item in List) item.Group = null; }
-        IEnumerator<TileItem> IEnumerable<TileItem>.GetEnumerator() { return List.Cast<TileItem>().GetEnumerator(); }
+        IEnumerator<TileItem> IEnumerable<TileItem>.GetEnumerator() { return InnerList.Cast<TileItem>().GetEnumerator(); }
         public void Dispose() { }
     }
 
@@ -453,7 +453,7 @@ namespace DevExpress.XtraEditors.TableLayout {
         protected override void OnRemoveComplete(int index, object value) { CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Remove, value)); }
         protected override void OnClear() { cleared = this.ToArray(); }
         protected override void OnClearComplete() { foreach(T item in cleared) OnRemoveComplete(-1, item); }
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() { return List.Cast<T>().GetEnumerator(); }
+        IEnumerator<T> IEnumerable<T>.GetEnumerator() { return InnerList.Cast<T>().GetEnumerator(); }
     }
     public partial class TableRowDefinitionCollection : TableDefinitionCollection<TableRowDefinition> { }
     public partial class TableColumnDefinitionCollection : TableDefinitionCollection<TableColumnDefinition> { }

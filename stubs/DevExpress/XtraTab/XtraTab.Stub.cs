@@ -38,7 +38,7 @@ namespace DevExpress.XtraTab {
         public XtraTabControl TabControl { get; }
         public XtraTabPage this[int index] { get { return (XtraTabPage)List[index]; } }
         public int Add(XtraTabPage page) { return List.Add(page); }
-        IEnumerator<XtraTabPage> IEnumerable<XtraTabPage>.GetEnumerator() { return List.Cast<XtraTabPage>().GetEnumerator(); }
+        IEnumerator<XtraTabPage> IEnumerable<XtraTabPage>.GetEnumerator() { return InnerList.Cast<XtraTabPage>().GetEnumerator(); }
     }
 }
 
