@@ -1,0 +1,10 @@
+namespace LibraryExample
+{
+    static class Program
+    {
+        static void Main()
+        {
+            Tiles.Print();
+        }
+    }
+}
