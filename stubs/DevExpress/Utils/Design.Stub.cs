@@ -56,11 +56,10 @@ namespace DevExpress.Utils.Design {
     public partial class DXCollectionEditorBase : UITypeEditor { }
 
     /// <summary>The designer's base: the component it works on and that component's site.</summary>
-    public partial class BaseDesignTimeManager : IDisposable {
+    public partial class BaseDesignTimeManager {
         public BaseDesignTimeManager(IComponent component, ISite site) { DesignComponent = component; DesignSite = site; }
         public IComponent DesignComponent { get; }
         public ISite DesignSite { get; }
-        public virtual void Dispose() { }
     }
 }
 

@@ -11,13 +11,11 @@ namespace DevExpress.Utils.Drawing {
     [Flags] public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 
     /// <summary>A Graphics with the suite's image painter.</summary>
-    public partial class GraphicsCache : IDisposable {
+    public partial class GraphicsCache {
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
-        public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
         public Graphics Graphics { get; }
         public DevExpress.Utils.Paint.XPaint Paint { get; } = new DevExpress.Utils.Paint.XPaint();
         public void DrawImage(Image image, Rectangle bounds) { Graphics.DrawImage(image, bounds); }
-        public void Dispose() { }
     }
 
     public partial class GraphicsInfo {
@@ -91,7 +89,6 @@ namespace DevExpress.Utils {
 
     public partial class AppearanceDefault {
         public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
     }
 

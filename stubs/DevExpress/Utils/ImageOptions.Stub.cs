@@ -1,5 +1,5 @@
 // Stand-in for the editor suite's image options (DevExpress.Utils.ImageOptions and its
-// image-collection kind): an image or an index into an image collection, with the assign, reset
+// image-collection kind): an image and the collection it may come from, with the assign, reset
 // and should-serialize steps that the library's own option classes extend. A change through
 // SetValue raises Changed.
 using System;
@@ -15,11 +15,9 @@ namespace DevExpress.Utils {
 
     public abstract partial class ImageOptions {
         Image image;
-        int imageIndex = -1;
         public event EventHandler Changed;
         public Image Image { get { return image; } set { SetValue(ref image, value, "Image"); } }
-        public int ImageIndex { get { return imageIndex; } set { SetValue(ref imageIndex, value, "ImageIndex"); } }
-        /// <summary>The image collection ImageIndex points into, or null.</summary>
+        /// <summary>The image collection the image may come from, or null.</summary>
         public object Images { get { return GetImageCollection(); } }
         protected virtual object GetImageCollection() { return null; }
         protected void SetValue<T>(ref T field, T value, string propertyName) {
@@ -28,11 +26,11 @@ namespace DevExpress.Utils {
             Changed?.Invoke(this, EventArgs.Empty);
         }
         public void Assign(ImageOptions source) { AssignCore(source); Changed?.Invoke(this, EventArgs.Empty); }
-        protected virtual void AssignCore(ImageOptions source) { image = source.image; imageIndex = source.imageIndex; }
+        protected virtual void AssignCore(ImageOptions source) { image = source.image; }
         public void Reset() { ResetCore(); Changed?.Invoke(this, EventArgs.Empty); }
-        protected virtual void ResetCore() { image = null; imageIndex = -1; }
+        protected virtual void ResetCore() { image = null; }
         public bool ShouldSerialize() { return ShouldSerializeCore(); }
-        protected virtual bool ShouldSerializeCore() { return image != null || imageIndex != -1; }
+        protected virtual bool ShouldSerializeCore() { return image != null; }
     }
 
     public abstract partial class ImageCollectionImageOptions : ImageOptions { }

@@ -53,7 +53,5 @@ namespace DevExpress.Utils.Serializing {
 
 namespace DevExpress.Utils {
     public partial class OptionsLayoutBase { }
-    public partial class LayoutAllowEventArgs : EventArgs {
-        public bool Allow { get; set; } = true;
-    }
+    public partial class LayoutAllowEventArgs : EventArgs { }
 }

@@ -24,7 +24,7 @@ namespace Program.Tests.Library
             Assert.Same(mail, group.GetTileItemByName("mail"));
             Assert.Null(group.GetTileItemByText("Weather"));
             group.Dispose();
-            Assert.Equal(0, group.Items.Count);
+            Assert.Empty(group.Items);
         }
 
         [Fact]
