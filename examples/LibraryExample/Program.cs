@@ -1,6 +1,6 @@
 // The editor library's example: tokens from a string, a TimeSpan mask, a colour's name, a
-// track-bar conversion, the items of a step progress bar, the filter columns of a table and the
-// Excel-style filter data of one column, each computed by the library.
+// track-bar conversion, the items of a step progress bar, the filter columns of a table, the
+// Excel-style filter data of one column and a tile group (Tiles.cs), each computed by the library.
 using System;
 using System.Data;
 using System.Drawing;
@@ -74,6 +74,9 @@ static class Program
         ExcelFilterItem over = data.AddFilter("Over 1,000", "[Amount] > 1000");
         Console.WriteLine("Excel filter values of Amount: " + string.Join(" | ", data.GetDisplayTexts()));
         Console.WriteLine("Excel custom filter \"" + over.Text + "\": " + over.Criteria);
+
+        // A tile group with its items, one of which shows its frames in turn.
+        LibraryExample.Tiles.Print();
     }
 
     /// <summary>The filtering data of one column: its values and their display texts.</summary>

@@ -7,6 +7,7 @@ namespace DevExpress.Data.Browsing { static partial class NamespacePlaceholder {
 namespace DevExpress.Data.NetCompatibility.Extensions { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Data.Utils.SearchFilter { static partial class NamespacePlaceholder { } }
 namespace DevExpress.LookAndFeel.Helpers { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Skins.XtraForm { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.About { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Animation { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.DirectXPaint.DirectComposition { static partial class NamespacePlaceholder { } }
@@ -17,6 +18,7 @@ namespace DevExpress.Utils.MVVM.UI { static partial class NamespacePlaceholder {
 namespace DevExpress.Utils.Native { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Popup { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Serializing.Helpers { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Structures { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Two { static partial class NamespacePlaceholder { } }
 namespace DevExpress.Utils.VisualEffects { static partial class NamespacePlaceholder { } }
 namespace DevExpress.XtraEditors.Accessibility { static partial class NamespacePlaceholder { } }

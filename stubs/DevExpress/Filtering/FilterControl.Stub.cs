@@ -199,7 +199,6 @@ namespace DevExpress.XtraEditors.Filtering {
     }
 
     public partial class FilterControlViewInfo : BaseControlViewInfo {
-        public Rectangle Bounds { get; set; }
         public ObjectState State { get; set; }
         public bool RightToLeft { get; set; }
         public int SingleLineHeight { get; set; } = 16;

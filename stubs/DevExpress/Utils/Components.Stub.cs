@@ -16,9 +16,11 @@ namespace DevExpress.Utils {
         public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
         public string TabName { get; }
     }
+    public enum DXToolboxItemKind { Free, Regular, Hidden }
     [AttributeUsage(AttributeTargets.Class)]
     public partial class DXToolboxItemAttribute : Attribute {
         public DXToolboxItemAttribute(bool visible) { Visible = visible; }
+        public DXToolboxItemAttribute(DXToolboxItemKind kind) { Visible = kind != DXToolboxItemKind.Hidden; }
         public bool Visible { get; }
     }
 

@@ -32,12 +32,10 @@ namespace DevExpress.XtraEditors {
         protected virtual BaseEditViewInfo CreateViewInfo() { return new BaseEditViewInfo(Properties); }
         public bool EnterMoveNextControl { get; set; }
         protected virtual bool AllowPaintBackground { get { return false; } }
-        protected virtual Size CalcSizeableMaxSize() { return Size.Empty; }
         protected virtual bool SizeableIsCaptionVisible { get { return true; } }
         protected internal virtual bool PaintErrorIconBackground(Graphics g, Rectangle bounds) { return false; }
         protected virtual void OnEditorKeyDown(KeyEventArgs e) { }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if(!e.Handled) OnEditorKeyDown(e); }
-        protected Size ScaleSize(Size size) { return size; }
     }
 }
 

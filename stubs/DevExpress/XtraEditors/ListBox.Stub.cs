@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors.ViewInfo {
             public object Item { get; set; }
             public Rectangle Bounds { get; set; }
         }
-        public Rectangle ClientRect { get { return ListBox.ClientRectangle; } }
+        public override Rectangle ClientRect { get { return ListBox.ClientRectangle; } }
         public Rectangle ContentRect { get { return ListBox.ClientRectangle; } }
         public bool IsNeededVScroll { get { return ListBox.ItemCount * ItemHeight > ClientRect.Height; } }
         public ListBoxItemObjectInfoArgs ListBoxItemInfoArgs { get; } = new ListBoxItemObjectInfoArgs();

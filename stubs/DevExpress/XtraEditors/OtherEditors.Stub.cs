@@ -14,8 +14,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress {
+    /// <summary>Names of the suite's assemblies, as the designer attributes quote them.</summary>
     static partial class AssemblyInfo {
-        public const string SRAssemblyDesign = "DevExpress.XtraEditors.v24.1.Design";
+        public const string SRAssemblyDesign = "DevExpress.Design.v24.1";
+        public const string SRAssemblyEditors = "DevExpress.XtraEditors.v24.1";
+        public const string SRAssemblyEditorsDesign = "DevExpress.XtraEditors.v24.1.Design";
+        public const string SRAssemblyBarsDesign = "DevExpress.XtraBars.v24.1.Design";
     }
 
     static partial class EmptyArray<T> {
@@ -41,10 +45,6 @@ namespace DevExpress.Utils.Design { public partial class ImageIndexesEditor : UI
 namespace DevExpress.Utils.Editors {
     public partial class UIObjectEditor : UITypeEditor { }
     public partial class ObjectEditorTypeConverter : TypeConverter { }
-}
-namespace DevExpress.Utils.Html {
-    public partial class HtmlTemplate { }
-    public partial class DxHtmlRootElement { }
 }
 namespace DevExpress.Utils.Controls {
     public partial class SnapWindowHelper {

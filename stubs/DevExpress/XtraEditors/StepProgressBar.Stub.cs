@@ -12,15 +12,10 @@ using DevExpress.Utils.Text.Internal;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 
-namespace DevExpress.Utils.Serializing {
-    [AttributeUsage(AttributeTargets.Property)]
-    public partial class XtraSerializablePropertyAttribute : Attribute { }
-}
-
 namespace DevExpress.Utils.Design {
     [AttributeUsage(AttributeTargets.Class)]
     public partial class SmartTagSupportAttribute : Attribute {
-        public enum SmartTagCreationMode { Auto }
+        public enum SmartTagCreationMode { Auto, OnlyWhenSelected }
         public SmartTagSupportAttribute(Type boundsProvider, SmartTagCreationMode creationMode) { BoundsProvider = boundsProvider; }
         public Type BoundsProvider { get; }
     }

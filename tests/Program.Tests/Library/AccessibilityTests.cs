@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Accessibility;
 using DevExpress.XtraEditors;
@@ -42,6 +43,28 @@ namespace Program.Tests.Library
             Assert.Equal(("Istanbul", AccessibleRole.ListItem, AccessibleStates.Focusable | AccessibleStates.Selectable), (item.Name, item.Role, item.State));
             Assert.Same(istanbul, item.GetOwner());
             Assert.Equal(AccessibleRole.Text, Assert.IsType<TokenEditTextAccessible>(tokensAcc.Children[1]).Role);
+        }
+
+        [Fact]
+        public void TilesAreOneFlatListOfTheVisibleGroupsVisibleTiles()
+        {
+            var tiles = new TileControl { ItemCheckMode = ItemCheckMode.Multiple };
+            var apps = new TileGroup();
+            var hidden = new TileGroup { Visible = false };
+            tiles.Groups.Add(apps);
+            tiles.Groups.Add(hidden);
+            var mail = new TileItem { Text = "Mail", Checked = true };
+            apps.Items.Add(mail);
+            apps.Items.Add(new TileItem { Text = "News", AccessibleName = "Headlines" });
+            apps.Items.Add(new TileItem { Text = "Off", Visible = false });
+            hidden.Items.Add(new TileItem { Text = "Hidden" });
+            var acc = new TileControlAccessible(tiles);
+            Assert.Equal(new[] { "Mail", "Headlines" }, acc.Children.Select(c => c.Name));
+            Assert.Same(mail, acc.Children[0].GetOwner());
+            Assert.Equal(AccessibleRole.PushButton, acc.Children[0].Role);
+            Assert.True(acc.Children[0].State.HasFlag(AccessibleStates.Checked));
+            tiles.ItemCheckMode = ItemCheckMode.None;
+            Assert.False(acc.Children[0].State.HasFlag(AccessibleStates.Checked));
         }
     }
 }

@@ -30,7 +30,10 @@ namespace DevExpress.Utils.DirectXPaint {
         public void RecreateDirectXDevice() { }
     }
 
-    public partial interface IDirectXClient { DirectXProvider DirectXProvider { get; } }
+    public partial interface IDirectXClient {
+        DirectXProvider DirectXProvider { get; }
+        bool UseDirectXPaint { get; }
+    }
 
     /// <summary>A layered popup window: shown at a location with a size, hidden, updated and disposed.</summary>
     public abstract partial class DirectXLayeredWindow : IDirectXClient, IDisposable {
@@ -48,6 +51,7 @@ namespace DevExpress.Utils.DirectXPaint {
         protected ScaleHelper ScaleDpi { get; private set; } = new ScaleHelper(1f);
         protected bool DirectXEnabled { get { return UseDirectXPaint && DirectXProvider.Enabled; } }
         protected virtual bool UseDirectXPaint { get { return false; } }
+        bool IDirectXClient.UseDirectXPaint { get { return UseDirectXPaint; } }
         protected virtual CreateParams CreateParams { get { return new CreateParams(); } }
 
         public void Create(IWin32Window owner) { this.owner = owner; CreateHandle(CreateParams); InitializeDirectX(); }
@@ -121,7 +125,6 @@ namespace DevExpress.Utils.Drawing.Helpers {
         public static int GetInt(IntPtr value) { return unchecked((int)value.ToInt64()); }
         public static Point GetPoint(IntPtr value) { int v = GetInt(value); return new Point((short)(v & 0xFFFF), (short)((v >> 16) & 0xFFFF)); }
         public static bool SetForegroundWindow(IntPtr hWnd) { return true; }
-        public static bool IsWindowVisible(IntPtr hWnd) { return false; }
         public static bool IsWindowEnabled(IntPtr hWnd) { return false; }
         public static bool EnableWindow(IntPtr hWnd, bool enable) { return true; }
         public static IntPtr GetCapture() { return IntPtr.Zero; }

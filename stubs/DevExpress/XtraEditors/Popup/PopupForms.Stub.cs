@@ -14,10 +14,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraTab {
-    public partial class XtraTabControl : Control {
+    public partial class XtraTabControl {
         public XtraTabPage SelectedTabPage { get; set; }
     }
-    public partial class XtraTabPage : Control { }
 }
 
 namespace DevExpress.XtraEditors {

@@ -1,7 +1,8 @@
 // Stand-in for the editor suite's editor registry that the library's registrators add to: each
 // editor's class info (name, editor and repository item types, view info, painter, toolbox image,
-// accessibility type) in the default registration's list, found again by name. The toolbox
-// images are not shipped here, so a missing one is a blank 16x16 bitmap.
+// accessibility type) in the default registration's list, found again by name, and the settings
+// an editor gets by its type name. The toolbox images are not shipped here, so a missing one is a
+// blank 16x16 bitmap.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -42,5 +43,14 @@ namespace DevExpress.XtraEditors.Registrator {
     public partial class EditorRegistrationInfo {
         public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
         public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
+        /// <summary>
+        /// New settings of the editor of that name: its registered settings class, else the class
+        /// RepositoryItem + name of this assembly, else a plain RepositoryItem.
+        /// </summary>
+        public Repository.RepositoryItem CreateRepositoryItem(string editorTypeName) {
+            Type type = Editors[editorTypeName]?.PropertiesType
+                ?? typeof(Repository.RepositoryItem).Assembly.GetType(typeof(Repository.RepositoryItem).Namespace + ".RepositoryItem" + editorTypeName);
+            return type != null && typeof(Repository.RepositoryItem).IsAssignableFrom(type) ? (Repository.RepositoryItem)Activator.CreateInstance(type) : new Repository.RepositoryItem();
+        }
     }
 }

@@ -50,8 +50,6 @@ namespace DevExpress.Utils.Drawing.Animation {
         public override void FrameStep() { FrameStepCore(Math.Min(1f, ActualElapsedMs * 10000f / AnimationLength)); }
         protected virtual void FrameStepCore(float k) { }
     }
-
-    public partial class SplineAnimationHelper { }
 }
 
 namespace DevExpress.XtraEditors {
@@ -177,6 +175,7 @@ namespace DevExpress.Utils.Drawing.Helpers {
         public partial struct RECT {
             public int Left, Top, Right, Bottom;
             public RECT(Rectangle r) { Left = r.Left; Top = r.Top; Right = r.Right; Bottom = r.Bottom; }
+            public Rectangle ToRectangle() { return Rectangle.FromLTRB(Left, Top, Right, Bottom); }
         }
         public static int SetBkMode(IntPtr hdc, int mode) { return 0; }
         public static IntPtr CreateRectRgn(int left, int top, int right, int bottom) { return IntPtr.Zero; }

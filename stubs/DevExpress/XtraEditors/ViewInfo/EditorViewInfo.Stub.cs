@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors.ViewInfo {
         public BaseEditViewInfo() { }
         public BaseEditViewInfo(RepositoryItem item) { Item = item; }
         public RepositoryItem Item { get; }
-        public object EditValue { get; set; }
         public bool RefreshDisplayText { get; set; }
     }
 
