@@ -29,7 +29,6 @@ namespace DevExpress.Utils.Controls {
     }
 }
 namespace DevExpress.Utils.Win { public partial interface IPopupOwnerVisibilityProvider { bool Visible { get; } } }
-namespace DevExpress.Utils.Drawing { public partial class HeaderObjectInfoArgs : ObjectInfoArgs { } }
 namespace DevExpress.Data.Helpers {
     public static partial class LookupUtils {
         public static bool IsDictionary(object dataSource) { return dataSource is IDictionary; }
@@ -38,49 +37,20 @@ namespace DevExpress.Data.Helpers {
 
 namespace DevExpress.XtraEditors.Controls {
     public enum SearchMode { AutoComplete, AutoFilter, AutoSearch, AutoSuggest, OnlyInPopup }
-    public enum EditValueChangedFiringMode { Default, Buffered }
-}
-
-namespace DevExpress.XtraEditors.Registrator {
-    public partial class EditorClassInfo {
-        public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, BaseEditPainter painter, bool designTimeVisible, Image image, Type accessibleType) {
-            Name = name; EditorType = editorType; AccessibleType = accessibleType;
-        }
-        public string Name { get; }
-        public Type EditorType { get; }
-        public Type AccessibleType { get; }
-    }
-    public partial class EditorClassInfoCollection : CollectionBase {
-        /// <summary>The editor registered under that name, or null.</summary>
-        public EditorClassInfo this[string name] { get { return List.Cast<EditorClassInfo>().FirstOrDefault(e => e.Name == name); } }
-        public int Add(EditorClassInfo info) { return List.Add(info); }
-    }
-    /// <summary>The editors registered by name.</summary>
-    public partial class EditorRegistrationInfo {
-        public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
-        public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
-    }
 }
 
 namespace DevExpress.XtraEditors.ViewInfo {
     public partial class TextEditViewInfo {
         public void ResetForceHideNullValuePrompt() { }
     }
-    public partial class BaseEditViewInfo : BaseControlViewInfo {
-        public BaseEditViewInfo(RepositoryItem item) { Item = item; }
-        public RepositoryItem Item { get; }
-    }
     public partial class RadioGroupViewInfo : BaseEditViewInfo {
         public RadioGroupViewInfo(RepositoryItem item) : base(item) { }
         protected internal virtual int HorzContentIndent { get { return 3; } }
         protected internal virtual int VertContentIndent { get { return 3; } }
     }
-    public partial class LookUpEditViewInfo : BaseEditViewInfo {
-        public LookUpEditViewInfo(RepositoryItem item) : base(item) { }
+    public partial class LookUpEditViewInfo {
         public new RepositoryItemLookUpEdit Item { get { return (RepositoryItemLookUpEdit)base.Item; } }
-        public object EditValue { get; set; }
         protected internal virtual bool ShowNullValuePromptWhenFocused { get { return false; } }
-        protected virtual bool CanDisplayButton(EditorButton button) { return button.Visible; }
     }
 }
 
@@ -96,8 +66,6 @@ namespace DevExpress.XtraEditors.Drawing {
 }
 
 namespace DevExpress.XtraEditors.Popup {
-    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
-
     public partial class PopupBaseFormViewInfo {
         public bool IsRightToLeft { get; set; }
         protected int ScaleInteger(int value) { return value; }
@@ -105,13 +73,9 @@ namespace DevExpress.XtraEditors.Popup {
     public partial class PopupBaseFormPainter { }
     public partial class PopupBaseForm {
         protected virtual Size DefaultMinFormSize { get { return new Size(100, 20); } }
-        protected virtual PopupBaseFormViewInfo CreateViewInfo() { return new PopupBaseFormViewInfo(); }
+        protected virtual PopupBaseFormViewInfo CreateViewInfo() { return new PopupBaseFormViewInfo(this); }
         protected virtual PopupBaseFormPainter CreatePainter() { return new PopupBaseFormPainter(); }
     }
-    public partial class PopupLookUpEditForm {
-        public RepositoryItemLookUpEdit Properties { get { return OwnerEdit?.Properties as RepositoryItemLookUpEdit; } }
-    }
-    public partial class LookUpRowInfo { public Rectangle Bounds { get; set; } }
     public partial class PopupLookUpEditFormViewInfo : PopupBaseFormViewInfo {
         protected virtual void CalcGridRows() { }
         protected virtual void CalcRowCellImage(LookUpRowInfo rowInfo, LookUpColumnHeaderObjectInfoArgs header) { }
@@ -133,30 +97,13 @@ namespace DevExpress.XtraEditors.Popup {
 }
 
 namespace DevExpress.XtraEditors {
-    public enum BlobCloseButtonStyle { Caption, Glyph, None }
-    public delegate void PopupButtonsEventHandler(object sender, PopupButtonsEventArgs e);
-
     static partial class EnumDisplayTextHelper {
         public static object GetEnumValue(bool underlyingIntegerValue, object value, Type enumType) { return GetEnumValue(underlyingIntegerValue, (Enum)value, enumType); }
     }
 
     public partial class XtraUserControl : UserControl { }
 
-    public partial class BaseEdit {
-        public virtual string EditorTypeName { get { return string.Empty; } }
-    }
-
-    /// <summary>The value a text editor's inner editor holds (its text), and whether a mask accepts it (always here).</summary>
-    public partial class TextEditWorkingStrategy {
-        readonly TextEdit owner;
-        public TextEditWorkingStrategy(TextEdit owner) { this.owner = owner; }
-        public bool IsMatch { get { return true; } }
-        public object InnerEditorGetEditValue() { return owner.Text; }
-    }
-
     public partial class TextEdit {
-        TextEditWorkingStrategy workingStrategy;
-        protected TextEditWorkingStrategy WorkingStrategy { get { return workingStrategy ?? (workingStrategy = new TextEditWorkingStrategy(this)); } }
         protected internal virtual bool AdvancedMode { get { return false; } }
         protected virtual void OnMaskBox_ValueChanged(object sender, EventArgs e) { }
         protected internal virtual void OnControllerValueChanged(Func<object> controllerGetEditValue) { }
@@ -175,7 +122,6 @@ namespace DevExpress.XtraEditors {
         PopupBaseForm popupForm;
         protected internal PopupBaseForm PopupForm { get { return popupForm ?? (popupForm = CreatePopupForm()); } }
         protected virtual PopupBaseForm CreatePopupForm() { return null; }
-        protected virtual void ActionShowPopup(EditorButtonObjectInfoArgs buttonInfo) { ShowPopup(); }
         protected internal virtual void ClosePopup(PopupCloseMode closeMode) { ClosePopup(); }
     }
 
@@ -184,12 +130,13 @@ namespace DevExpress.XtraEditors {
         protected virtual void ProcessText(KeyPressHelper helper, bool canImmediatePopup, char pressedKey, bool partialSearch) { }
     }
 
-    /// <summary>A look-up editor: its edit value is kept as it is and shown through its settings' display text.</summary>
-    public partial class LookUpEdit : PopupBaseAutoSearchEdit {
+    /// <summary>A look-up editor: its edit value is kept as it is and shown through its settings' display text; it accepts no typed new value and has no data row.</summary>
+    public partial class LookUpEdit : LookUpEditBase {
         object editValue;
         protected override void CreateRepositoryItem() { fProperties = new RepositoryItemLookUpEdit(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
-        public override string EditorTypeName { get { return "LookUpEdit"; } }
+        protected override bool CheckInputNewValue(bool partial) { return false; }
+        public override object GetSelectedDataRow() { return null; }
         public override object EditValue {
             get { return editValue; }
             set {
@@ -209,7 +156,6 @@ namespace DevExpress.XtraEditors {
     public partial class RadioGroup : BaseEdit {
         protected override void CreateRepositoryItem() { fProperties = new RepositoryItemRadioGroup(); fProperties.SetOwnerEdit(this); }
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
-        public override string EditorTypeName { get { return "RadioGroup"; } }
     }
 
     /// <summary>A list box whose checked items are read as a collection of their indexes.</summary>
@@ -230,6 +176,9 @@ namespace DevExpress.XtraEditors {
         public partial class DXTreeViewSearchControlProvider : SearchControlProviderBase {
             public DXTreeViewSearchControlProvider(DXTreeView tree) { Tree = tree; }
             public DXTreeView Tree { get; }
+            /// <summary>No search runs here: no search info.</summary>
+            protected override SearchInfoBase GetCriteriaInfoCore(SearchControlQueryParamsEventArgs args) { return null; }
+            protected override void DisposeCore() { }
         }
         protected virtual void EnumChildren(TreeNode node, Action<TreeNode> handler) {
             foreach(TreeNode child in node.Nodes) {
@@ -246,7 +195,6 @@ namespace DevExpress.XtraEditors {
         protected DevExpress.Utils.DPI.ScaleHelper ScaleDPI { get; } = new DevExpress.Utils.DPI.ScaleHelper(1);
     }
     public partial class DXSolutionTreeViewScrollable : DXTreeView { }
-    public partial class SearchControlProviderBase { }
 }
 
 namespace DevExpress.XtraEditors.Controls {
@@ -266,13 +214,8 @@ namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItem {
         public object Tag { get; set; }
         public object HtmlImages { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-        public virtual string EditorTypeName { get { return string.Empty; } }
         public virtual string NullText { get; set; } = string.Empty;
-        public virtual EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public void SetOwnerEdit(BaseEdit edit) { OwnerEdit = edit; }
-        protected internal virtual bool GetAllowHtmlDraw() { return AllowHtmlDraw == DefaultBoolean.True; }
         protected internal virtual bool IsNullInputAllowed { get { return AllowNullInput == DefaultBoolean.True; } }
         /// <summary>The value's text: NullText for a null value, otherwise the value as a string.</summary>
         public virtual string GetDisplayText(object value) { return IsNullValue(value) ? NullText : value.ToString(); }
@@ -285,7 +228,6 @@ namespace DevExpress.XtraEditors.Repository {
     }
 
     public partial class RepositoryItemTextEdit {
-        public string NullValuePrompt { get; set; } = string.Empty;
         public bool UseMaskedInput { get { return !Mask.IsDefaultVersion; } }
         public override string GetDisplayText(object value) { return IsNullValue(value) ? NullText : DisplayFormat.GetDisplayText(value); }
     }
@@ -296,20 +238,13 @@ namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItemPopupBase {
         public override void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
     }
-    public partial class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase {
-        public event PopupButtonsEventHandler PopupButtonsCreating;
-    }
     public partial class RepositoryItemRadioGroup : RepositoryItem { }
-    public partial class RepositoryItemHypertextLabel : RepositoryItemButtonEdit { }
-
-    public partial class LookUpListDataAdapter { public object DataSource { get; set; } }
 
     /// <summary>
     /// The look-up's settings as the value editors read them: its source, the value type, the data
     /// items of an Excel filter (DataItemsLookup) with their images, and how a value is shown.
     /// </summary>
     public partial class RepositoryItemLookUpEdit {
-        public object DataSource { get; set; }
         public string DisplayMember { get; set; } = string.Empty;
         public Type ColumnType { get; set; }
         public object DataItemsLookup { get; set; }
@@ -323,7 +258,6 @@ namespace DevExpress.XtraEditors.Repository {
         }
         public Image GetDataImagesLookupImage(object rowKey, ObjectState state) { return HasDataImages ? Images.GetImage(rowKey, null) : null; }
         public void UpdateDataImagesContextImage(object value) { }
-        protected internal virtual bool LookUpSourceEmpty { get { return DataSource == null; } }
         protected virtual bool AllowEditorTextAsNewValue(DefaultBoolean accept, DefaultBoolean defaultValue) { return accept == DefaultBoolean.True; }
         protected virtual string GetNewValueDisplayText(object editValue) { return base.GetDisplayText(editValue); }
         protected virtual SearchMode GetDefaultSearchMode() { return SearchMode.AutoComplete; }

@@ -9,9 +9,9 @@ using DevExpress.Utils.Design;
 using DevExpress.Utils.Drawing;
 
 namespace DevExpress.Utils.Design { public partial interface ISvgPaletteProvider { } }
-namespace DevExpress.Utils.Drawing { public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected } }
+namespace DevExpress.Utils.Drawing { [Flags] public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 } }
 namespace DevExpress.Skins {
-    public enum SkinProductId { Common, Editors }
+    public enum SkinProductId { Common, Editor, Editors, Form, Grid, Tab, Tile }
     public partial interface ISkinProvider { }
 }
 
@@ -44,6 +44,8 @@ namespace DevExpress.Utils {
         public bool HasSvgBitmap { get { return false; } }
         public bool HasImageUriImage { get { return false; } }
         public event EventHandler Changed;
+        /// <summary>The image collection the image may come from, or null.</summary>
+        public object Images { get { return GetImageCollection(); } }
 
         protected void SetValue<T>(ref T field, T value, string propertyName) {
             if(Equals(field, value)) return;

@@ -123,7 +123,3 @@ namespace DevExpress.XtraEditors.Popup {
     }
 }
 
-namespace DevExpress.Utils.Win { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Accessibility { static partial class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.Drawing.ToolTips { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Animation { static partial class NamespacePlaceholder { } }

@@ -53,8 +53,11 @@ namespace DevExpress.XtraEditors {
     public partial class BaseEdit : BaseControl {
         protected RepositoryItem fProperties;
         protected BaseEdit() { CreateRepositoryItem(); }
-        /// <summary>Creates the editor's settings in fProperties, owned by this editor.</summary>
-        protected virtual void CreateRepositoryItem() { fProperties = new RepositoryItem(); fProperties.SetOwnerEdit(this); }
+        /// <summary>
+        /// Creates the editor's settings in fProperties, owned by this editor: the settings class
+        /// registered for its EditorTypeName (RepositoryItem + EditorTypeName), else a RepositoryItem.
+        /// </summary>
+        protected virtual void CreateRepositoryItem() { fProperties = Registrator.EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName); fProperties.SetOwnerEdit(this); }
         public RepositoryItem Properties { get { return fProperties; } }
         public StyleController StyleController { get; set; }
         public bool ReadOnly { get { return fProperties.ReadOnly; } set { fProperties.ReadOnly = value; } }

@@ -14,8 +14,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress {
+    /// <summary>Names of the suite's assemblies, as the designer attributes quote them.</summary>
     static partial class AssemblyInfo {
-        public const string SRAssemblyDesign = "DevExpress.XtraEditors.v24.1.Design";
+        public const string SRAssemblyDesign = "DevExpress.Design.v24.1";
+        public const string SRAssemblyEditors = "DevExpress.XtraEditors.v24.1";
+        public const string SRAssemblyEditorsDesign = "DevExpress.XtraEditors.v24.1.Design";
+        public const string SRAssemblyBarsDesign = "DevExpress.XtraBars.v24.1.Design";
     }
 
     static partial class EmptyArray<T> {
@@ -42,10 +46,6 @@ namespace DevExpress.Utils.Editors {
     public partial class UIObjectEditor : UITypeEditor { }
     public partial class ObjectEditorTypeConverter : TypeConverter { }
 }
-namespace DevExpress.Utils.Html {
-    public partial class HtmlTemplate { }
-    public partial class DxHtmlRootElement { }
-}
 namespace DevExpress.Utils.Controls {
     public partial class SnapWindowHelper {
         public static SnapWindowHelper Instance { get; } = new SnapWindowHelper();
@@ -55,12 +55,11 @@ namespace DevExpress.Skins {
     public static partial class CommonSkins { public const string SkinHighlightedItem = "HighlightedItem"; }
     public static partial class EditorsSkins { public const string SkinEditorButton = "EditorButton"; }
 }
-namespace DevExpress.XtraEditors.NodeCache { static partial class NamespacePlaceholder { } }
 
 namespace DevExpress.XtraEditors {
     public static partial class CategoryName {
         public const string Appearance = "Appearance", Behavior = "Behavior", Data = "Data", Layout = "Layout",
-            Properties = "Properties", PropertyChanged = "Property Changed";
+            Properties = "Properties", PropertyChanged = "Property Changed", Events = "Events", Focus = "Focus";
     }
 
     /// <summary>Enum values, their display texts and their flag structure, for the items built from an enum.</summary>

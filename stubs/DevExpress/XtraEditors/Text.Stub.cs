@@ -62,9 +62,3 @@ namespace DevExpress.XtraEditors.SyntaxEditor {
     }
 }
 
-namespace DevExpress.Utils.MVVM { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Utils.MVVM.UI { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Text { static partial class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.Drawing { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Copyable { static partial class NamespacePlaceholder { } }
-namespace DevExpress.Utils.About { static partial class NamespacePlaceholder { } }

@@ -1,0 +1,35 @@
+// Stand-in for namespaces of the editor suite that the library's files import but take nothing
+// from that is not declared elsewhere in this stand-in: one placeholder for each such namespace.
+namespace DevExpress.Accessibility.Internal { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Copyable { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Data.Async.Helpers { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Data.Browsing { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Data.NetCompatibility.Extensions { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Data.Utils.SearchFilter { static partial class NamespacePlaceholder { } }
+namespace DevExpress.LookAndFeel.Helpers { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Skins.XtraForm { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.About { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Animation { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.DirectXPaint.DirectComposition { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Html.Base { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Internal { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Localization.Internal { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.MVVM.UI { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Native { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Popup { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Serializing.Helpers { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Structures { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.Two { static partial class NamespacePlaceholder { } }
+namespace DevExpress.Utils.VisualEffects { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Accessibility { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Categories { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Collections { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Designer { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Drawing.ToolTips { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.EditorExceptions { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.NodeCache { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Repository.BindingParser { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.SpellChecker { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.TextEditController.InputHandler { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraEditors.Viewinfo { static partial class NamespacePlaceholder { } }
+namespace DevExpress.XtraPrinting.Export.Web { static partial class NamespacePlaceholder { } }
