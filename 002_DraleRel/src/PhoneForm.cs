@@ -326,7 +326,9 @@ namespace DraleRel
 
                                 // The lookup runs off the callback thread so the sleeps and
                                 // database work do not delay it. The task is discarded, so any
-                                // exception inside it goes unobserved.
+                                // exception inside it goes unobserved. The call's direction is
+                                // taken now: inComingCall is reset below before the task reads it.
+                                bool _inComing = inComingCall;
                                 _ = Task.Run(() =>
                                     {
                                         int _Times = 3;
@@ -353,7 +355,7 @@ namespace DraleRel
                                             // For outgoing calls the agent is the source. For
                                             // incoming calls the agent is the destination, so the
                                             // parameters swap.
-                                            if (inComingCall == false)
+                                            if (_inComing == false)
                                             {
                                                 command.Parameters.AddWithValue("@src", publicitems.AgentNumber);
                                                 command.Parameters.AddWithValue("@dst", _PhoneNumber);

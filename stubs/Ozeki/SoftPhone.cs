@@ -1,8 +1,8 @@
 // Stand-in for the Ozeki SDK's softphone, phone line and call. Instead of SIP they speak the
 // stand-in telephone server's small UDP text protocol (described at the top of
-// stubs/Services/Pbx.cs). What the program does (Start, Answer, HangUp, ...) raises its state
-// change at once on the calling thread; what the server reports is raised on the softphone's own
-// event thread, in the order it arrived.
+// stubs/Services/Pbx.cs). What the program does (Start, HangUp, Hold, ...) raises its state
+// change at once on the calling thread, except Answer; what the server reports, and the answered
+// call, are raised on the softphone's own event thread, in order.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -394,11 +394,15 @@ namespace Ozeki.VoIP {
             line.Phone.Send(Request("INVITE").With("User", line.User).With("To", DialInfo.Dialed), line.Server);
         }
 
+        /// <summary>As with SIP, where the call is up once the caller's side acknowledges the answer,
+        /// the state change comes on the event thread, after the events already waiting there.</summary>
         public void Answer() {
             if (!incoming || !Is(CallState.Ringing)) return;
             line.Phone.Send(Request("ANSWER"), line.Server);
-            if (Change(CallState.Answered, CallState.Answered, CallState.Ringing))
-                Change(CallState.Connected, null, CallState.Answered);
+            line.Phone.Post(() => {
+                if (Change(CallState.Answered, CallState.Answered, CallState.Ringing))
+                    Change(CallState.Connected, null, CallState.Answered);
+            });
         }
 
         public void Reject() {
