@@ -697,6 +697,9 @@ namespace DraleRel
 
                 connector.Connect(microphone, mediaSender);
                 connector.Connect(mediaReceiver, speaker);
+                // Without a consultation call nothing wired the call's events down, so they are
+                // taken off first: wired twice, each state change would be handled twice.
+                WireDownCallEvents();
                 WireUpCallEvents();
                 if (phoneCall is not null)
                 {
