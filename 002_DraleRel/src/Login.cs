@@ -97,6 +97,8 @@ namespace DraleRel
                 PostS = res.GetResponseStream();
                 var sr = new System.IO.StreamReader(PostS);
                 string newver = sr.ReadToEnd();
+                // Closed once read, so that it does not keep one of the connections to the server.
+                res.Close();
                 if (newver.Length == 5)
                 {
                     if (string.Compare(newver, mevcutVer, true) > 0)

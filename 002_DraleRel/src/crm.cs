@@ -93,10 +93,14 @@ namespace DraleRel
             {
                 Stream objStream;
                 HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create(url);
-                HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse();
-                objStream = objResponse.GetResponseStream();
-                StreamReader objSReader = new StreamReader(objStream);
-                return objSReader.ReadToEnd();
+                // The response is closed once read: left open, it keeps one of the two connections
+                // allowed to the server, and with both kept every later request waits for its timeout.
+                using (HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse())
+                {
+                    objStream = objResponse.GetResponseStream();
+                    StreamReader objSReader = new StreamReader(objStream);
+                    return objSReader.ReadToEnd();
+                }
             }
             catch { return ""; }
         }
