@@ -53,7 +53,8 @@ namespace DraleRel
                         dgLog.DataSource = ds.Tables[0];
                     }
                     else
-                        dgLog.DataSource = "";
+                        // An empty log has no table; null clears the grid (a text is no data source).
+                        dgLog.DataSource = null;
                 }
             }
             catch (Exception ex)
