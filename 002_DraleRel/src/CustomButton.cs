@@ -34,10 +34,23 @@ namespace DraleRel
 
     /// <summary>
     /// A button drawn as a rectangle whose corners named in RoundCorners are rounded, shaded by
-    /// its state.
+    /// its state. Its DialogResult is only carried: a click runs the Click handlers, which close
+    /// the form themselves.
     /// </summary>
-    public class CustomButton : Button
+    public class CustomButton : ButtonBase, IButtonControl
     {
+        public DialogResult DialogResult { get; set; }
+
+        public void NotifyDefault(bool value)
+        {
+        }
+
+        public void PerformClick()
+        {
+            if (CanSelect)
+                OnClick(EventArgs.Empty);
+        }
+
         private const int Radius = 6;
         private CustomButtonState state = CustomButtonState.Normal;
         private Corners roundCorners = Corners.None;

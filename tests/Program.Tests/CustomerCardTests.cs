@@ -61,7 +61,7 @@ namespace Program.Tests
 
         static T Find<T>(Control tab, string name) where T : Control => (T)tab.Controls.Find(name, true).Single();
 
-        static void Press(Control tab, string button) => Find<Button>(tab, button).PerformClick();
+        static void Press(Control tab, string button) => Find<CustomButton>(tab, button).PerformClick();
 
         object Db(string sql) => TestSetup.Scalar(sql, ("@Id", id));
 
@@ -250,6 +250,57 @@ namespace Program.Tests
                 Press(tab, "btnCancel");
                 Assert.DoesNotContain(tab, form.tabMenu.TabPages.Cast<TabPage>());
             }
+        }
+
+        [Fact]
+        public void Card1Query118ImportsTheNewRowsOnceAndShowsAnError()
+        {
+            TestSetup.Scalar("Delete from outside.Accounts Where UserName='cct118'; Insert into outside.Accounts Values('sorgu','cct118','pw');"
+                + " Delete from outside.Queries118 Where UserName='cct118'; Delete from outside.Directory118 Where Name='Cctzeynep'; Insert into outside.Directory118(Type,Name,SurName,CityId,City,District,Operator,Number)"
+                + " Values('PERSON','Cctzeynep','Kaya',34,'İstanbul','Kadıköy','Turkcell','5321112233'),('PERSON','Cctzeynep','Kaya',34,'İstanbul','Üsküdar','Vodafone','5421112233');"
+                + " Update CrmUsers set QueryLimit=QueryCount+3 Where UserId=102");
+            using (PhoneForm form = OpenPhoneForm("1"))
+            {
+                TabPage tab = OpenCard(form, Number);
+                Find<TabControl>(tab, "tabMenu").SelectedIndex = 2;
+                publicitems.UserName118 = "cct118";
+                publicitems.Password118 = "pw";
+                Find<TextBox>(tab, "txtName").Text = "Cctzeynep";
+                Find<TextBox>(tab, "txtSurname").Text = "Kaya";
+                var cities = Find<ComboBox>(tab, "ddlSehir");
+                cities.SelectedItem = cities.Items.Cast<CmbItem2>().First(c => c.Value() == "34");
+                Press(tab, "btnOk2");
+                Assert.Equal(2L, Convert.ToInt64(Db("Select count(*) from Customers118 Where CustomerId=@Id")));
+                Answering(box => ((Button)box.AcceptButton).PerformClick(), () => Press(tab, "btnOk2"));
+                Assert.Equal(2L, Convert.ToInt64(Db("Select count(*) from Customers118 Where CustomerId=@Id")));
+                publicitems.Password118 = "wrong";
+                Assert.Single(TestSetup.DismissingDialogs(() => Press(tab, "btnOk2"), form));
+            }
+            TestSetup.Scalar("Delete from Customers118 Where CustomerId=@Id; Update CrmUsers set QueryLimit=0, QueryCount=0 Where UserId=102", ("@Id", id));
+        }
+
+        [Fact]
+        public void Card1GsmLookupImportsTheNumbersOfTheCheckedOperators()
+        {
+            const long tckn = 19870000001;
+            TestSetup.Scalar("Delete from outside.Accounts Where UserName='cctgsm'; Insert into outside.Accounts Values('vipmesaj','cctgsm','pw');"
+                + " Delete from outside.VipMesajNumbers Where Tckn=@T; Insert into outside.VipMesajNumbers Values(@T,'Turkcell',5321112233),(@T,'Turktelekom',5051112233),(@T,'Vodafone',5421112233);"
+                + " Update CrmUsers set GsmByTcknLimit=GsmByTcknCount+1 Where UserId=102", ("@T", tckn));
+            using (PhoneForm form = OpenPhoneForm("1"))
+            {
+                TabPage tab = OpenCard(form, Number);
+                Find<TabControl>(tab, "tabMenu").SelectedIndex = 3;
+                publicitems.GsmByTcUserName = "cctgsm";
+                publicitems.GsmByTcPassword = "pw";
+                Find<TextBox>(tab, "txtGsmByTc").Text = tckn.ToString();
+                Find<CheckEdit>(tab, "chkTurkcell").Checked = true;
+                Find<CheckEdit>(tab, "chkAvea").Checked = true;
+                Find<CheckEdit>(tab, "chkVodafone").Checked = false;
+                Press(tab, "btnOk3");
+                Until(() => Convert.ToInt64(Db("Select count(*) from CustomersGsmByTc Where CustomerId=@Id")) == 2);
+                Assert.Equal("Avea,Turkcell", Db("Select group_concat(Operator order by Operator) from CustomersGsmByTc Where CustomerId=@Id"));
+            }
+            TestSetup.Scalar("Delete from CustomersGsmByTc Where CustomerId=@Id; Update CrmUsers set GsmByTcknLimit=0, GsmByTcknCount=0 Where UserId=102", ("@Id", id));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Program.Tests
             string[] shown = TestSetup.DismissingDialogs(() => login.btnOk.PerformClick(), login);
             Assert.Single(shown);
             Assert.True(login.Visible);
-            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Assert.Equal(DialogResult.None, login.DialogResult);
             Assert.Equal("", publicitems.AgentNumber);
             login.Dispose();
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DraleRel;
-using KimlikNodanTelefonSorgula.Model;
 using Xunit;
 
 namespace Program.Tests
@@ -126,20 +125,6 @@ namespace Program.Tests
             WaitFor(() => info.lblVodafoneInfo.Text == "Mesaj İletildi");
             Assert.Equal("Mesaj İletildi", info.lblVodafoneInfo.Text);
             info.Dispose();
-        }
-
-        [Fact]
-        public void GsmNumbersByNationalIdPerOperator()
-        {
-            TestSetup.Init();
-            string user = "gsm-" + Unique;
-            long tckn = 10000000000 + long.Parse(Unique);
-            Sql("INSERT INTO outside.Accounts VALUES ('vipmesaj', @u, 'pw')", ("@u", user));
-            Sql("INSERT INTO outside.VipMesajNumbers VALUES (@t, 'Turkcell', 5321112233), (@t, 'Turktelekom', 5051112233), (@t, 'Vodafone', 5421112233)", ("@t", tckn));
-            var answer = KimlikNodanTelefonSorgula.VipMesaj.TcKimlikNumarasındanTelefonSorgulaAsync(new HashSet<long> { tckn },
-                new HashSet<OperatorId> { OperatorId.Turkcell, OperatorId.Turktelekom }, user, "pw", "sorgu.vipmesaj.com").Result;
-            var rows = KimlikNodanTelefonSorgula.VipMesaj.ApiCevabındanTabloUyumluVeriOluştur(answer).Select(r => r.Operator + " " + r.Numara);
-            Assert.Equal(new[] { "Turkcell 5321112233", "Türk Telekom 5051112233" }, rows);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Program.Tests
                 b.btnAccept.PerformClick();
                 Assert.True(Until(() => RegStatus(a).StartsWith("Bağlandı") && RegStatus(b).StartsWith("Bağlandı")), "both talk");
 
-                var hold = Member<Button>(a, "buttonHold");
+                var hold = Member<CustomButton>(a, "buttonHold");
                 hold.PerformClick();
                 Assert.True(Until(() => State(b) == CallState.HoldReceived), "102 is held");
                 Assert.Equal(CallState.Hold, State(a));
@@ -77,7 +77,7 @@ namespace Program.Tests
                 a.btnAccept.PerformClick();
                 Assert.True(Until(() => State(a) == CallState.Answered), "101 answers");
 
-                Member<Button>(a, "buttonTransfer").PerformClick();
+                Member<CustomButton>(a, "buttonTransfer").PerformClick();
                 Assert.Equal(CallState.Hold, State(a));
                 a.txtTransferNumber.Text = "102";
                 a.btnTransferDial.PerformClick();
