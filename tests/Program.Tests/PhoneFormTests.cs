@@ -40,7 +40,7 @@ namespace Program.Tests
                 Assert.Same(form.ContextMenuAdmin, form.lstBuddies.ContextMenuStrip);
                 Assert.Equal("-Tümü-", form.ddlFileStatus2.Text);
             }
-            TestSetup.Scalar("Update CrmUsers set CanSpy=0, FormVersion=NULL Where UserId=102");
+            TestSetup.Scalar("Update CrmUsers set CanSpy=0, FormVersion=NULL Where UserId=102; Update CrmSettings set CompanyName='DraleRel'");
         }
 
         static int[] Search(PhoneForm form, Action setFilter)

@@ -49,6 +49,7 @@ namespace Program.Tests
             var form = new DraleRel.PhoneForm();
             form.Show();
             Application.DoEvents();
+            Scalar("Update CrmUsers set IsPhoneActive=1 Where UserId=@Agent", ("@Agent", agent));
             return form;
         }
 
