@@ -1460,7 +1460,7 @@ namespace DraleRel
 			_labelUserStatus.TabIndex = 4;
 			_labelUserStatus.TabStop = true;
 			_labelUserStatus.Text = "Aktif";
-			_labelUserStatus.TextAlign = ContentAlignment.TopRight;
+			_labelUserStatus.TextAlign = ContentAlignment.TopLeft;
 			_labelUserStatus.UseCompatibleTextRendering = true;
 			// 
 			// _labelDialingNumber
