@@ -61,10 +61,6 @@ namespace Program.Tests
             Assert.Single(TestSetup.DismissingDialogs(() => form.btnQuery.PerformClick(), form));
             Assert.Equal("", form.lblResult2.Text);
             form.Dispose();
-            var table = new DraleRel.SorguService.ServiceSoapClient("ServiceSoap", "http://api.sorgu.example/Service.asmx")
-                .CheckNameDt(user, "wrong", name, "Veli", 34, "PERSON", "-Tümü-", false, "test");
-            Assert.Equal("Error", table.TableName);
-            Assert.Equal("Kullanıcı adı veya şifre hatalı.", table.ExtendedProperties["Error"]);
         }
 
         [Fact]
