@@ -74,7 +74,7 @@ mkdir -p "$data/update" "$data/recordings"
 dotnet build stubs/Services/Services.csproj -nologo -v q
 dll="$PWD/stubs/Services/bin/Debug/net10.0/Services.dll"
 pid=$(cat "$pidfile" 2>/dev/null || true)
-cmdline=$( [ -n "$pid" ] && tr '\0' ' ' < "/proc/$pid/cmdline" 2>/dev/null || true)
+cmdline=$( [ -n "$pid" ] && tr '\0' ' ' 2>/dev/null < "/proc/$pid/cmdline" || true)
 if [[ "$cmdline" != *"$dll"* ]] || [ "$dll" -nt "$pidfile" ] || [ "$tls/server.crt" -nt "$pidfile" ]; then
   if [[ "$cmdline" == *Services.dll* ]]; then
     kill "$pid"
