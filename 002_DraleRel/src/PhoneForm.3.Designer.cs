@@ -1422,10 +1422,11 @@ namespace DraleRel
 			// _lnkIdentifier
 			// 
 			_lnkIdentifier.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			_lnkIdentifier.AutoSize = true;
 			_lnkIdentifier.BackColor = Color.Transparent;
 			_lnkIdentifier.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(162));
 			_lnkIdentifier.LinkArea = new LinkArea(0, 20);
-			_lnkIdentifier.Location = new Point(114, 3);
+			_lnkIdentifier.Location = new Point(139, 3);
 			_lnkIdentifier.Name = "_lnkIdentifier";
 			_lnkIdentifier.Size = new Size(75, 21);
 			_lnkIdentifier.TabIndex = 6;

@@ -121,6 +121,25 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TheSettingsDialogSavesTheSipPortAndTheLineRegistersAgainWithIt()
+        {
+            using (var phones = new Phones("101"))
+            {
+                PhoneForm a = phones[0];
+                foreach (var (port, status) in new[] { ("5061", "Register Failed"), ("5060", "Online") })
+                {
+                    Answering<SettingsForm>(() => Invoke(a, "lnkIdentifier_LinkClicked", null, null), d =>
+                    {
+                        d.txtSipServerPort.Text = port;
+                        d.btnOk.PerformClick();
+                    });
+                    Assert.Contains("<value>" + port + "</value>", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+                    Assert.True(Until(() => RegStatus(a) == status), "port " + port + ": " + status);
+                }
+            }
+        }
+
+        [Fact]
         public void TheCrmProgramGetsStartAndEndWithTheRecordingLink()
         {
             string crm = Path.Combine(DraleRelOutput(), "Crm.exe"), record = Path.Combine(DraleRelOutput(), "Crm.args.log");
