@@ -920,6 +920,7 @@ namespace DraleRel
                         }
                         else if (phoneCall is object)
                         {
+                            KimKapatti = Kapatan.Agent;
                             HangUp();
                         }
                         else if (string.IsNullOrEmpty(labelDialingNumber.Text))

@@ -461,9 +461,9 @@ namespace DraleRel
 
                 pnlTransfer.SendToBack();
                 pnlPhone.BringToFront();
-                // Both call references and the status are cleared on every path, so the next call
-                // starts without a leftover leg.
-                TransferStatus = "";
+                // Both call references are cleared and the status is back to "Waiting" on every
+                // path, so the next call starts without a leftover leg.
+                TransferStatus = "Waiting";
                 inComingCall = false;
                 phoneCall = null;
                 phoneCall2 = null;
@@ -711,13 +711,13 @@ namespace DraleRel
                 pnlPhone.BringToFront();
                 phoneCall.Unhold();
                 buttonHold.Text = "Beklet";
-                TransferStatus = "";
+                TransferStatus = "Waiting";
             }
             else
             {
                 pnlTransfer.SendToBack();
                 pnlPhone.BringToFront();
-                TransferStatus = "";
+                TransferStatus = "Waiting";
                 HangUp();
             }
         }
@@ -760,7 +760,7 @@ namespace DraleRel
                             HangUp();
                             pnlTransfer.SendToBack();
                             pnlPhone.BringToFront();
-                            TransferStatus = "";
+                            TransferStatus = "Waiting";
                         }
                         catch (Exception ex)
                         {
@@ -770,7 +770,7 @@ namespace DraleRel
                                 HangUp();
                                 pnlTransfer.SendToBack();
                                 pnlPhone.BringToFront();
-                                TransferStatus = "";
+                                TransferStatus = "Waiting";
                             }
                             catch
                             {
@@ -793,6 +793,7 @@ namespace DraleRel
         {
             btnCancel.Enabled = false;
             HideIncomingCall();
+            KimKapatti = Kapatan.Agent;
             HangUp();
             btnCancel.Enabled = true;
             btnCancel.Text = btnCancel.Text;

@@ -268,6 +268,10 @@ namespace DraleRel
         /// <param name="evnt">Event Name</param>
         public void OpenCrm(string evnt)
         {
+            // The call and its direction are taken now: the Completed handler clears both right
+            // after this returns, before the thread below may have read them.
+            var phoneCall = this.phoneCall;
+            bool inComingCall = this.inComingCall;
             // The CRM event is built on its own thread, so callers never wait on it. Failures
             // reach only the error log and are never shown to the user.
             Thread oCrmThread = new Thread(() =>

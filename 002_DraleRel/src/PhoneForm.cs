@@ -97,10 +97,16 @@ namespace DraleRel
                                 Thread.Sleep(3000);
                                 labelDialingNumber.Text = "";
                                 labelRegStatus.Text = "Online";
-                                inComingCall = false;
                                 MissedCalls = MissedCalls + 1;
                                 labelCalls.Text = "Çağrılar(" + MissedCalls.ToString() + ")";
+                                // The call log entry is written from phoneCall as an incoming
+                                // call, so the refused call stands there while it is written.
+                                Ozeki.VoIP.IPhoneCall activeCall = phoneCall;
+                                phoneCall = e.Item;
+                                inComingCall = true;
                                 WriteCallLog("Cevapsız", "Busy");
+                                phoneCall = activeCall;
+                                inComingCall = false;
                             }
                   , "softPhone_IncommingCall2");
                             break;
@@ -232,7 +238,11 @@ namespace DraleRel
 
                                 InvokeGUIThread(() =>
                                 {
-                                    ConnectionTime = DateAndTime.Now;
+                                    if (e.PrevState != Ozeki.VoIP.CallState.OnHold)
+                                    {
+                                        ConnectionTime = DateAndTime.Now;
+                                    }
+
                                     tmr.Enabled = true;
                                     labelRegStatus.Text = "Bağlandı 00:00:00";
                                     buttonDial.Text = "Kapat";
@@ -326,9 +336,11 @@ namespace DraleRel
 
                                 // The lookup runs off the callback thread so the sleeps and
                                 // database work do not delay it. The task is discarded, so any
-                                // exception inside it goes unobserved. The call's direction is
-                                // taken now: inComingCall is reset below before the task reads it.
+                                // exception inside it goes unobserved. The call's direction and
+                                // who hung up are taken now: both are reset below before the task
+                                // reads them.
                                 bool _inComing = inComingCall;
+                                Kapatan _kimKapatti = KimKapatti;
                                 _ = Task.Run(() =>
                                     {
                                         int _Times = 3;
@@ -391,7 +403,7 @@ namespace DraleRel
                                             _QUERY2 = "update asteriskcdrdb.cdr set hangupside = @kapatan Where uniqueid = @uniqueid";
                                             _connection2 = new MySqlConnection("server=" + DraleRel.Properties.Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + DraleRel.Properties.Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
                                             command2 = new MySqlCommand(_QUERY2, _connection2);
-                                            command2.Parameters.AddWithValue("@kapatan", KimKapatti == Kapatan.Customer ? 1 : 2);
+                                            command2.Parameters.AddWithValue("@kapatan", _kimKapatti == Kapatan.Customer ? 1 : 2);
                                             command2.Parameters.AddWithValue("@uniqueid", _uniqueid);
                                             _connection2.Open();
                                             command2.ExecuteNonQuery();
@@ -409,6 +421,7 @@ namespace DraleRel
                             // teardown above threw.
                             phoneCall = null;
                             inComingCall = false;
+                            KimKapatti = default;
                             var _WebService = new WebService();
                             // .Seconds is only the seconds component of the TimeSpan (0–59), not
                             // the total. For example, 2 min 5 s since StatusLastTick sends 5.
@@ -518,6 +531,11 @@ namespace DraleRel
                                 mediaSender.Detach();
                                 mediaReceiver.Detach();
                                 WireDownCallEvents();
+                                if (inComingCall == true)
+                                {
+                                    MissedCalls = MissedCalls + 1;
+                                }
+
                                 InvokeGUIThread(() =>
                                 {
                                     tmr.Enabled = false;
@@ -542,7 +560,6 @@ namespace DraleRel
 
                                 if (inComingCall == true)
                                 {
-                                    MissedCalls = MissedCalls + 1;
                                     WriteCallLog("Cevapsız", "Rejected");
                                 }
                                 else
@@ -585,6 +602,11 @@ namespace DraleRel
                                 mediaSender.Detach();
                                 mediaReceiver.Detach();
                                 WireDownCallEvents();
+                                if (inComingCall == true)
+                                {
+                                    MissedCalls = MissedCalls + 1;
+                                }
+
                                 InvokeGUIThread(() =>
                                 {
                                     tmr.Enabled = false;
@@ -610,7 +632,6 @@ namespace DraleRel
                                 // An incoming call cancelled before answering counts as missed.
                                 if (inComingCall == true)
                                 {
-                                    MissedCalls = MissedCalls + 1;
                                     WriteCallLog("Cevapsız", "Cancelled");
                                 }
                                 else

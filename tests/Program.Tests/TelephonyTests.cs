@@ -91,6 +91,13 @@ namespace Program.Tests
                 Assert.Equal(CallState.Answered, State(b));
                 Assert.Equal("1 call(s) hung up", publicitems.ReadWebPage(Server + "test/hangup?from=05320000001"));
                 Assert.True(Until(() => RegStatus(b) == "Online"), "102 is free again");
+
+                // After the transfer Dinle listens in again.
+                Member<ListView>(a, "lstBuddies").Items["102"].Selected = true;
+                Invoke(a, "CanSpy_Click", null, null);
+                Assert.Equal("*777102", a.labelDialingNumber.Text);
+                a.buttonDial.PerformClick();
+                Assert.True(Until(() => State(a) == null && RegStatus(a) == "Online"), "101 is free again");
             }
         }
 
@@ -112,11 +119,17 @@ namespace Program.Tests
                 Ring("102", "05320000003", "DND");
                 Assert.True(Until(() => b.labelCalls.Text == "Çağrılar(1)"), "the refused call counts as missed");
                 Assert.Equal("Online", RegStatus(b));
+                Assert.Contains("Cevapsız 05320000003", CallLog().Select(r => r["Type"] + " " + r["CallerId"]));
 
                 Invoke(b, "labelUserStatus_LinkClicked", null, null);
                 Assert.Equal("Aktif", b.labelUserStatus.Text);
                 Assert.False(Member<IPhoneLine>(b, "phoneLine").DoNotDisturb);
                 Assert.True(Until(() => !Presence().Contains("/DND/102")), "DND is off on the server");
+
+                Ring("102", "05320000004", "Iptal");
+                Assert.True(Until(() => b.buttonDial.Text == "Cevap Ver"), "102 rings");
+                publicitems.ReadWebPage(Server + "test/hangup?from=05320000004");
+                Assert.True(Until(() => b.labelCalls.Text == "Çağrılar(2)"), "the cancelled call counts as missed");
             }
         }
 
@@ -159,7 +172,11 @@ namespace Program.Tests
                     Assert.Contains("Otomatik Arama", b.labelDialingNumber2.Text);
                     b.btnAccept.PerformClick();
                     Assert.True(Until(() => Lines(record, saved).Any(l => l.StartsWith("Incoming|Start|"))), "Start is handed off");
+                    var hold = Member<CustomButton>(b, "buttonHold");
+                    hold.PerformClick();
                     Thread.Sleep(1000);
+                    hold.PerformClick();
+                    Assert.True(Until(() => State(b) == CallState.Answered), "the call resumes");
                     publicitems.ReadWebPage(Server + "test/hangup?from=05320000002");
                     Assert.True(Until(() => Lines(record, saved).Any(l => l.StartsWith("Incoming|End|"))), "End is handed off");
 
@@ -170,6 +187,19 @@ namespace Program.Tests
                     Assert.Equal(Server + "download.php?file=" + uniqueId + ".wav", end[5]);
                     Assert.Matches(@"^00:00:0[1-9]$", end[4]);
                     Assert.Equal(start[6], end[6]);
+                    const string side = "SELECT hangupside FROM asteriskcdrdb.cdr WHERE uniqueid=@id";
+                    Assert.True(Until(() => Convert.ToString(TestSetup.Scalar(side, ("@id", uniqueId))) == "1", 10), "the caller hung up");
+
+                    // The agent ends the next call with Enter in the dial box.
+                    Ring("102", "05320000002", "F123|C9|L7|Ali Veli");
+                    Assert.True(Until(() => b.buttonDial.Text == "Cevap Ver"), "102 rings again");
+                    b.btnAccept.PerformClick();
+                    Assert.True(Until(() => b.buttonDial.Text == "Kapat"), "102 answers again");
+                    Invoke(b, "labelDialingNumber_KeyPress", b.labelDialingNumber, new KeyPressEventArgs('\r'));
+                    Assert.True(Until(() => Lines(record, saved).Count(l => l.StartsWith("Incoming|End|")) == 2), "the second End is handed off");
+                    object second = TestSetup.Scalar("SELECT uniqueid FROM asteriskcdrdb.cdr WHERE src='05320000002' AND dst='102' ORDER BY calldate DESC LIMIT 1");
+                    Assert.NotEqual(uniqueId, second);
+                    Assert.True(Until(() => Convert.ToString(TestSetup.Scalar(side, ("@id", second))) == "2", 10), "the agent hung up");
                 }
             }
             finally
