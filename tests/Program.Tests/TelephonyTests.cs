@@ -190,15 +190,13 @@ namespace Program.Tests
                     const string side = "SELECT hangupside FROM asteriskcdrdb.cdr WHERE uniqueid=@id";
                     Assert.True(Until(() => Convert.ToString(TestSetup.Scalar(side, ("@id", uniqueId))) == "1", 10), "the caller hung up");
 
-                    // The agent ends the next call with Enter in the dial box.
-                    Ring("102", "05320000002", "F123|C9|L7|Ali Veli");
-                    Assert.True(Until(() => b.buttonDial.Text == "Cevap Ver"), "102 rings again");
-                    b.btnAccept.PerformClick();
-                    Assert.True(Until(() => b.buttonDial.Text == "Kapat"), "102 answers again");
+                    // The agent calls out and ends that call with Enter in the dial box.
+                    b.labelDialingNumber.Text = "05320000005";
+                    b.buttonDial.PerformClick();
+                    Assert.True(Until(() => RegStatus(b).StartsWith("Bağlandı")), "the outside line answers");
                     Invoke(b, "labelDialingNumber_KeyPress", b.labelDialingNumber, new KeyPressEventArgs('\r'));
-                    Assert.True(Until(() => Lines(record, saved).Count(l => l.StartsWith("Incoming|End|")) == 2), "the second End is handed off");
-                    object second = TestSetup.Scalar("SELECT uniqueid FROM asteriskcdrdb.cdr WHERE src='05320000002' AND dst='102' ORDER BY calldate DESC LIMIT 1");
-                    Assert.NotEqual(uniqueId, second);
+                    Assert.True(Until(() => Lines(record, saved).Any(l => l.StartsWith("Outgoing|End|"))), "the agent's End is handed off");
+                    object second = TestSetup.Scalar("SELECT uniqueid FROM asteriskcdrdb.cdr WHERE src='102' AND dst='05320000005' ORDER BY calldate DESC LIMIT 1");
                     Assert.True(Until(() => Convert.ToString(TestSetup.Scalar(side, ("@id", second))) == "2", 10), "the agent hung up");
                 }
             }
