@@ -1,9 +1,11 @@
 // Stand-in for the editor suite's controls and interfaces that the library's accessible objects
 // and look-up popup rows describe: the check, toggle, rating, button, drop-down button, progress,
 // marquee and token editors, the data navigator, the grid row, cell and footer interfaces, and the
-// look-up popup's view info and cells. Each keeps only the state its accessible object reads.
+// look-up popup's view info and cells. Each keeps only the state its accessible object reads; the
+// token editor's value also maps to its selected tokens and back.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Accessibility;
@@ -127,18 +129,46 @@ namespace DevExpress.XtraEditors {
     }
     public partial class XtraMessageBoxForm : XtraForm { }
 
-    /// <summary>A token editor: the tokens selected (its value) and the ones checked in it.</summary>
+    /// <summary>
+    /// A token editor: the tokens selected and the ones checked in it. Its value and the selected
+    /// tokens follow each other both ways through the value mapper of Properties.EditValueType.
+    /// </summary>
     public partial class TokenEdit : BaseEdit {
         readonly TextBox maskBox = new TextBox();
+        object editValue;
+        bool settingValue;
         public TokenEdit() {
-            SelectedItems = new TokenEditSelectedItemCollection(Properties);
             CheckedItems = new TokenEditCheckedItemCollection(Properties);
+            SelectedItems.ListChanged += (s, e) => { if(!settingValue) UpdateEditValue(e); };
+        }
+        TokenEditValueMapperBase CreateMapper() {
+            switch(Properties.EditValueType) {
+                case TokenEditValueType.List: return new TokenEditListEditValueMapper();
+                case TokenEditValueType.Enum: return new TokenEditEnumEditValueMapper();
+                default: return new TokenEditStringEditValueMapper();
+            }
+        }
+        public override object EditValue {
+            get { return editValue; }
+            set {
+                TokenEditSelectedItemCollection tokens = CreateMapper().GetTokens(Properties, value);
+                editValue = value;
+                settingValue = true;
+                SelectedItems.Assign(tokens);
+                settingValue = false;
+                OnEditValueChanged();
+            }
+        }
+        void UpdateEditValue(ListChangedEventArgs e) {
+            TokenEditValueMapperBase mapper = CreateMapper();
+            if(mapper is TokenEditListEditValueMapper list) list.updateListArgs = e;
+            if(mapper.TryUpdateEditValue(Properties, SelectedItems, editValue, out object value)) { editValue = value; OnEditValueChanged(); }
         }
         protected override void CreateRepositoryItem() { fProperties = new RepositoryItemTokenEdit(); fProperties.SetOwnerEdit(this); }
         protected override BaseEditViewInfo CreateViewInfo() { return new TokenEditViewInfo(Properties); }
         public new RepositoryItemTokenEdit Properties { get { return (RepositoryItemTokenEdit)base.Properties; } }
         public new TokenEditViewInfo ViewInfo { get { return (TokenEditViewInfo)base.ViewInfo; } }
-        public TokenEditSelectedItemCollection SelectedItems { get; }
+        public TokenEditSelectedItemCollection SelectedItems { get { return Properties.SelectedItems; } }
         public TokenEditCheckedItemCollection CheckedItems { get; }
         public string EditText { get { return maskBox.Text; } }
         public override string Text { get { return maskBox.Text; } set { maskBox.Text = value ?? string.Empty; } }
@@ -167,14 +197,13 @@ namespace DevExpress.XtraEditors {
         public NavigatorViewInfo ViewInfo { get; } = new NavigatorViewInfo();
     }
 
-    /// <summary>Custom-draw arguments of an editor: the cache and the default drawing, which can be run or replaced.</summary>
+    /// <summary>Custom-draw arguments of an editor: the cache and the default drawing.</summary>
     public abstract partial class BaseEditCustomDrawArgs : EventArgs {
         Action<BaseEditCustomDrawArgs> defaultDraw;
         protected BaseEditCustomDrawArgs(GraphicsCache cache) { Cache = cache; }
         public GraphicsCache Cache { get; }
         public bool Handled { get; set; }
         protected void SetDefaultDraw(Action<BaseEditCustomDrawArgs> draw) { defaultDraw = draw; }
-        public void DefaultDraw() { defaultDraw?.Invoke(this); Handled = true; }
         protected virtual DevExpress.Utils.Html.DxHtmlPainterArgs ToHtmlPainterArgs() { return new DevExpress.Utils.Html.DxHtmlPainterArgs { Cache = Cache }; }
     }
 }

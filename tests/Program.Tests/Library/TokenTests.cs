@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -51,6 +52,18 @@ namespace Program.Tests.Library
             checkedTokens.SetInternal(p.Tokens[2]);
             checkedTokens.SetInternal(p.Tokens[1]);
             Assert.Equal(new[] { "3" }, checkedTokens.Select(t => t.Description));
+
+            var edit = new TokenEdit();
+            edit.Properties.Tokens.AddRange(new object[] { 35, 6 });
+            edit.EditValue = "35, 6";
+            Assert.Equal(new object[] { 35, 6 }, edit.SelectedItems.Select(t => t.Value));
+            edit.SelectedItems.Remove(edit.SelectedItems[0]);
+            Assert.Equal("6", edit.EditValue);
+            var bound = new BindingList<object> { 6 };
+            edit.Properties.EditValueType = TokenEditValueType.List;
+            edit.EditValue = bound;
+            edit.SelectedItems.Set(edit.Properties.Tokens[0]);
+            Assert.Equal(new object[] { 6, 35 }, bound);
         }
     }
 }
