@@ -73,7 +73,12 @@ namespace DevExpress.XtraEditors {
         public bool IsMatch { get { return true; } }
         public object InnerEditorGetEditValue() { return Box.Text; }
         public KeyPressHelper GetInnerEditKeyPressHelper(int maxLength) { return new KeyPressHelper(Box.Text, Box.SelectionStart, Box.SelectionLength, maxLength); }
-        public bool ProcessRemoveWord() { return false; }
+        /// <summary>Removes the word before the caret (RemoveWordHelper's word start); false when there is none.</summary>
+        public bool ProcessRemoveWord() {
+            int end = Box.SelectionStart, start = RemoveWordHelper.GetWordStart(Box.Text, end);
+            if(start == end) return false;
+            Box.Text = Box.Text.Remove(start, end - start); Box.SelectionStart = start; return true;
+        }
         public void FocusInnerEditor() { Box.Focus(); }
         public void SetEditorText(object editValue, string text, bool useDisplayFormat) { Box.Text = text ?? string.Empty; }
         public void SetEditValue(object editValue, string text, bool selectAll) { Box.Text = text ?? string.Empty; if(selectAll) Box.SelectAll(); }
@@ -96,6 +101,8 @@ namespace DevExpress.XtraEditors {
         protected object QueryMaskEditValue(object value) { return value; }
         protected object CheckIfNullString(string text) { return string.IsNullOrEmpty(text) ? null : text; }
         protected internal virtual bool ProcessRemoveWord() { return WorkingStrategy.ProcessRemoveWord(); }
+        /// <summary>Ctrl+Backspace removes the word before the caret.</summary>
+        protected override void OnEditorKeyDown(KeyEventArgs e) { if(RemoveWordHelper.IsShortcut(e.KeyData)) { ProcessRemoveWord(); e.SuppressKeyPress = true; } }
     }
 
     public partial class BaseEdit {

@@ -1,3 +1,6 @@
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.SyntaxEditor;
 using Xunit;
@@ -30,6 +33,12 @@ namespace Program.Tests.Library
             var empty = new KeyPressHelper("", 0);
             empty.ProcessChar('\b');
             Assert.True(empty.IsNullInputAction);
+
+            var edit = new TextEdit { Text = "ab, cd" };
+            var box = (TextBox)edit.Controls[0];
+            box.SelectionStart = 6;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Back | Keys.Control) });
+            Assert.Equal(("ab, ", 4), (edit.Text, box.SelectionStart));
 
             var div = new HtmlHighlightElement { Type = HtmlHighlightElementType.OpenTag, LineIndex = 1, ColumnIndex = 4, Close = new HtmlHighlightElement { LineIndex = 3, ColumnIndex = 2 } };
             var result = new HtmlHighlightResult();
