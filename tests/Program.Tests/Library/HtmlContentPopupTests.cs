@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.Html;
@@ -40,12 +41,15 @@ namespace Program.Tests.Library
             popup.BindCommand(new NeverRuns(), "title", null);
             popup.Hidden += (s, e) => hidden++;
             popup.Closed += (s, e) => closed++;
+            var loaded = new List<string>();
+            popup.ElementLoad += (s, e) => loaded.Add(e.Element.TagName + "#" + e.ElementId);
 
             popup.Show(null, new Rectangle(10, 20, 200, 100));
             var window = popup.Shown;
             Assert.True(window.IsVisible);
             Assert.Equal(new Rectangle(10, 20, 200, 100), window.Bounds);
             DxHtmlRootElement root = window.ViewInfo.Root;
+            Assert.Equal(new[] { "div#title", "div#ok", "span#" }, loaded);
             Assert.Equal("Hello ALI", root.FindElementById("title").DisplayText);
             Assert.True(root.FindElementById("title").Disabled);
 

@@ -139,7 +139,7 @@ namespace DevExpress.Utils.Html {
     }
 
     /// <summary>
-    /// Reads templates into elements and turns the mouse over the root's elements into element
+    /// Reads templates into elements, raising a load for each, and turns the mouse over the root's elements into element
     /// events: down and up on the element under the pointer, a click when the pointer comes up on
     /// the element it went down on, over and out as it moves between elements.
     /// </summary>
@@ -152,6 +152,7 @@ namespace DevExpress.Utils.Html {
                 document.LoadXml("<root>" + template + "</root>");
                 Read(document.DocumentElement, root);
             } catch(XmlException) { }
+            foreach(var e in root.Descendants()) RaiseLoadCore(new DxHtmlElementEventArgs(e, root));
             return root;
         }
         static void Read(XmlNode node, DxHtmlElement element) {
