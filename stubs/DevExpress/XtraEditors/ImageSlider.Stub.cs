@@ -2,7 +2,8 @@
 // its view infos: a control that shows one image of its list, or in virtual mode asks its
 // handlers for the next or previous image; sliding raises the image and index change events.
 // The view info keeps the bounds it is given and takes the context buttons of the current image
-// from the library's SliderContextButtonsHolder. There is no slide animation.
+// from the library's SliderContextButtonsHolder. There is no slide animation; while the slider has
+// its window, the library's SlideAnimationManager slides it every AutoSlideInterval as AutoSlide says.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,7 +23,9 @@ namespace DevExpress.XtraEditors.Controls {
         public int CurrentImageIndex { get; private set; } = -1;
         public Image CurrentImage { get; private set; }
         public Image NextImage { get; private set; }
-        public AutoSlide AutoSlide { get; set; }
+        AutoSlide autoSlide;
+        SlideAnimationManager slideAnimation;
+        public AutoSlide AutoSlide { get { return autoSlide; } set { autoSlide = value; if(IsHandleCreated) slideAnimation.Start(); } }
         public int AutoSlideInterval { get; set; } = 2000;
         public DefaultBoolean ScrollButtonVisibility { get; set; }
         public bool IsDesignMode { get { return DesignMode; } }
@@ -32,6 +35,8 @@ namespace DevExpress.XtraEditors.Controls {
         public event EventHandler<GetImageEventArgs> GetImage;
         public event EventHandler<ImageChangedEventArgs> ImageChanged;
         public event EventHandler<ImageSliderCurrentImageIndexChangedEventArgs> CurrentImageIndexChanged;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (slideAnimation = new SlideAnimationManager(this)).Start(); }
+        protected override void OnHandleDestroyed(EventArgs e) { slideAnimation.Stop(); base.OnHandleDestroyed(e); }
         public bool SlideNext() { return Slide(true); }
         public bool SlidePrev() { return Slide(false); }
         /// <summary>In virtual mode the handlers say whether there is an image and give it; otherwise the list wraps round.</summary>

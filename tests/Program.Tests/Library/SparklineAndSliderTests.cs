@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -57,12 +58,14 @@ namespace Program.Tests.Library
             slider.CurrentImageIndexChanged += (s, e) => indexes.Add(e.PrevIndex + ">" + e.CurrentIndex);
             slider.AutoSlide = AutoSlide.Forward;
             slider.AutoSlideInterval = 10;
-            var autoSlide = new SlideAnimationManager(slider);
-            autoSlide.Start();
-            TabAndWaitFormTests.PumpUntil(() => indexes.Count >= 2);
-            autoSlide.Stop();
+            using (var form = new Form())
+            {
+                form.Controls.Add(slider);
+                form.Show();
+                TabAndWaitFormTests.PumpUntil(() => indexes.Count >= 2);
+                form.Controls.Remove(slider);
+            }
             Assert.Equal(new[] { "-1>0", "0>1" }, indexes.GetRange(0, 2));
-            Assert.False(autoSlide.IsActive);
 
             var hit = new ImageSliderHitInfo { HitPoint = new Point(5, 5) };
             Assert.True(hit.Check(new Rectangle(0, 0, 10, 10), ImageSliderHitTest.LeftArrow));
