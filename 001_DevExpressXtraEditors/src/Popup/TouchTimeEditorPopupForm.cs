@@ -133,13 +133,17 @@ namespace DevExpress.XtraEditors.Popup {
 			}
 			return null;
 		}
+		// The minute and second wheels have one item per minute and per second, so no increment applies.
+		protected internal override int GetMinuteIncrement() { return 1; }
+		protected internal override int GetSecondIncrement() { return 1; }
 		public override void OnDateChanged() {
 			SelectedTimeSpan = GetTimeSpanFromContainer();
 		}
 		protected internal TimeSpan GetTimeSpanFromContainer() {
 			int hour = GetValueFromContainer(typeof(HoursItemsProvider));
-			int min = GetValueFromContainer(typeof(MinsItemsProvider));
-			int sec = GetValueFromContainer(typeof(SecondsItemsProvider));
+			// A missing minute or second wheel answers -1 and counts as 0.
+			int min = Math.Max(0, GetValueFromContainer(typeof(MinsItemsProvider)));
+			int sec = Math.Max(0, GetValueFromContainer(typeof(SecondsItemsProvider)));
 			// Indexes 0..23 map to hours -23..0 and indexes 24..47 map to 0..23. Index 23 is the
 			// "-0" hour, so minutes and seconds are negated too. For example, index 20 with 15
 			// minutes gives -03:15:00.

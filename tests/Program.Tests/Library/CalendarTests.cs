@@ -62,6 +62,18 @@ namespace Program.Tests.Library
                 span.PerformCancel();
                 Assert.Equal(TimeSpan.Zero, span.ResultValue);
             }
+            foreach (var (mask, increment) in new[] { ("HH:mm", 1), ("HH:mm:ss", 15) })
+            {
+                timeEdit.Properties.EditMask = mask;
+                timeEdit.Properties.TouchUIMinuteIncrement = increment;
+                using (var span = new TouchTimeEditorPopupForm(timeEdit))
+                {
+                    span.SetTime(new TimeSpan(2, 30, 0));
+                    span.TouchCalendar.Handler.SetDate();
+                    span.PerformOk();
+                    Assert.Equal(new TimeSpan(2, 30, 0), span.ResultValue);
+                }
+            }
 
             var item = new RepositoryItemDateTimeOffsetEdit { EditMask = "yyyy-MM-dd HH:mm zzz" };
             var value = new DateTimeOffset(2024, 5, 1, 9, 30, 0, TimeSpan.FromHours(3));
