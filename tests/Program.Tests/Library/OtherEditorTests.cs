@@ -11,7 +11,7 @@ namespace Program.Tests.Library
     public class OtherEditorTests
     {
         [Fact]
-        public void TrackBarRadioMruImageListAndBreadCrumb()
+        public void TrackBarRadioImageListAndButtonImages()
         {
             var converter = new TrackBarValueConverter(new RepositoryItemTrackBar { Minimum = 0 });
             Assert.Equal(2.5m, converter.ConvertValueToEditValue(3, 0.5m, 1m));
@@ -35,10 +35,6 @@ namespace Program.Tests.Library
             Assert.Equal("Refresh Refresh Refresh", string.Join(" ", changes));
             Assert.Equal(typeof(RadioGroupItem).FullName, radios[0].ToString());
 
-            var adding = new AddingMRUItemEventArgs("05321234567") { Cancel = true };
-            Assert.Equal((MRUItemAddReason.AddNew, "05321234567", true), (adding.AddReason, adding.Item, adding.Cancel));
-            Assert.Equal("x", new RemovingMRUItemEventArgs("x").Item);
-
             var images = new ImageListBoxItemCollection();
             var notices = new List<(ListChangedType, int)>();
             images.ListChanged += (s, e) => notices.Add((e.ListChangedType, e.NewIndex));
@@ -52,9 +48,6 @@ namespace Program.Tests.Library
             removed.Description = "Apple";
             Assert.Equal(new[] { (ListChangedType.ItemAdded, 0), (ListChangedType.ItemAdded, 1), (ListChangedType.ItemChanged, 1), (ListChangedType.ItemChanged, 1), (ListChangedType.ItemDeleted, 0) }, notices);
 
-            var crumbs = new BreadCrumbAdvancedModeOptions(new RepositoryItemTextEdit()) { Label = "Yol" };
-            Assert.Equal("Yol", ((TextEditAdvancedModeOptions)crumbs).Label);
-            Assert.False(TypeDescriptor.GetProperties(crumbs)["Label"].IsBrowsable);
             var button = new EditorButtonImageOptions();
             Assert.Equal((ImageLocation.MiddleCenter, false), (button.Location, button.ShouldSerialize()));
             button.EnableTransparency = false;

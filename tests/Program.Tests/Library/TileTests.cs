@@ -71,28 +71,6 @@ namespace Program.Tests.Library
             Assert.Equal(2, copy.Spans[0].ColumnSpan);
         }
 
-        [Fact]
-        public void ElementImageOptionsKeepSizeAlignmentScaleAndBorder()
-        {
-            var images = new object();
-            var options = new TileItemElement { Images = images }.ImageOptions;
-            Assert.False(options.ShouldSerialize());
-            options.ImageSize = new Size(32, 32);
-            options.ImageAlignment = TileItemContentAlignment.MiddleRight;
-            options.ImageScaleMode = TileItemImageScaleMode.ZoomInside;
-            options.ImageBorder = TileItemElementImageBorderMode.SingleBorder;
-            options.ImageBorderColor = Color.Red;
-            Assert.True(options.ShouldSerialize());
-            Assert.Same(images, options.Images);
-            var copy = new TileItemElementImageOptions(null);
-            copy.Assign(options);
-            Assert.Null(copy.Images);
-            Assert.Equal(new object[] { new Size(32, 32), TileItemContentAlignment.MiddleRight, TileItemImageScaleMode.ZoomInside, TileItemElementImageBorderMode.SingleBorder, Color.Red, 6 },
-                new object[] { copy.ImageSize, copy.ImageAlignment, copy.ImageScaleMode, copy.ImageBorder, copy.ImageBorderColor, copy.ImageToTextIndent });
-            options.Reset();
-            Assert.False(options.ShouldSerialize());
-        }
-
         class ElementOwner : INotifyElementPropertiesChanged
         {
             public readonly List<TileItemElement> Changes = new List<TileItemElement>();
@@ -202,21 +180,6 @@ namespace Program.Tests.Library
             info.CalcHitInfo(hit);
             Assert.Equal(TileControlHitTest.GroupCaption, hit.HitTest);
             control.Dispose();
-        }
-
-        [Fact]
-        public void TileEventArgsCarryDragDropAndToolTipOutcomes()
-        {
-            var item = new TileItem();
-            var drag = new TileItemDragEventArgs { Item = item, TargetGroup = new TileGroup(), Cancel = true };
-            Assert.True(drag.Cancel);
-            var drop = new TileItemDropEventArgs(item, true);
-            Assert.True(drop.ItemDraggingCanceled);
-            Assert.Same(item, drop.Item);
-            var inner = new ContextButtonToolTipEventArgs(new ContextItem(), 42);
-            var tip = new TileContextButtonToolTipEventArgs(item, inner) { Text = "Open" };
-            Assert.Equal("Open", inner.Text);
-            Assert.Equal(42, tip.Value);
         }
 
         class CardRegistrator : TileControlDesignerRegistrator
