@@ -12,7 +12,6 @@ using DevExpress.Utils.Drawing;
 namespace DevExpress.LookAndFeel {
     public partial class UserLookAndFeel {
         public event EventHandler StyleChanged;
-        protected internal virtual void OnStyleChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }
     }
 }
 

@@ -23,7 +23,6 @@ namespace DevExpress.XtraEditors.Repository {
 
     public partial class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase {
         public event PopupButtonsEventHandler PopupButtonsCreating;
-        protected internal void RaisePopupButtonsCreating(PopupButtonsEventArgs e) { PopupButtonsCreating?.Invoke(this, e); }
     }
 }
 

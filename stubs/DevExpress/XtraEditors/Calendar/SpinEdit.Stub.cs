@@ -106,12 +106,6 @@ namespace DevExpress.XtraEditors.Repository {
         public virtual event CancelEventHandler QueryPopUp { add { Events.AddHandler(queryPopUp, value); } remove { Events.RemoveHandler(queryPopUp, value); } }
         public virtual event CloseUpEventHandler CloseUp { add { Events.AddHandler(closeUp, value); } remove { Events.RemoveHandler(closeUp, value); } }
         public virtual event ClosedEventHandler Closed { add { Events.AddHandler(closed, value); } remove { Events.RemoveHandler(closed, value); } }
-        /// <summary>Raises QueryPopUp; true when nobody cancels.</summary>
-        public bool RaiseQueryPopUp() {
-            var e = new CancelEventArgs();
-            (Events[queryPopUp] as CancelEventHandler)?.Invoke(this, e);
-            return !e.Cancel;
-        }
     }
 
     public partial class RepositoryItemBaseSpinEdit : RepositoryItemPopupBase {
