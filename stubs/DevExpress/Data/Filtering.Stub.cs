@@ -2,7 +2,8 @@
 // (DevExpress.Data.*): criteria operators (parsed from and printed to the criteria language:
 // properties, values, comparisons, Like, Is Null, Not, And/Or groups and function calls), the data
 // column infos read from a data source, the expression editor's context and its field/caption
-// conversion, and the markers for null and not-yet-loaded values. No criteria are evaluated here.
+// conversion, and the markers for null and not-yet-loaded values. Only a search's criteria are
+// evaluated here (CriteriaCompiler).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -228,10 +229,26 @@ namespace DevExpress.Data.Filtering.Helpers {
     }
 
     public static partial class CriteriaCompiler {
-        /// <summary>No criteria are evaluated here: no criteria gives no predicate, any other is not supported.</summary>
+        /// <summary>
+        /// No criteria gives no predicate. Only a search's criteria are evaluated: And/Or groups of
+        /// Contains and StartsWith over a property of the descriptor's type and a value, ignoring case.
+        /// </summary>
         public static Func<T, bool> ToPredicate<T>(CriteriaOperator criteria, CriteriaCompilerDescriptor descriptor) {
             if(criteria == null) return null;
-            throw new NotSupportedException("Criteria are not evaluated by the stand-in.");
+            return item => (bool)Evaluate(criteria, item, descriptor);
+        }
+        static object Evaluate(CriteriaOperator criteria, object item, CriteriaCompilerDescriptor descriptor) {
+            switch(criteria) {
+                case OperandValue value: return value.Value;
+                case OperandProperty property: return descriptor.Type.GetProperty(property.PropertyName).GetValue(item);
+                case GroupOperator group when group.OperatorType == GroupOperatorType.And: return group.Operands.All(o => (bool)Evaluate(o, item, descriptor));
+                case GroupOperator group: return group.Operands.Any(o => (bool)Evaluate(o, item, descriptor));
+                case FunctionOperator function when function.Name == "Contains" || function.Name == "StartsWith":
+                    string text = Convert.ToString(Evaluate(function.Operands[0], item, descriptor)), part = Convert.ToString(Evaluate(function.Operands[1], item, descriptor));
+                    int index = text.IndexOf(part, StringComparison.CurrentCultureIgnoreCase);
+                    return function.Name == "Contains" ? index >= 0 : index == 0;
+                default: throw new NotSupportedException("The stand-in evaluates only a search's criteria, not: " + criteria);
+            }
         }
     }
 }

@@ -171,15 +171,29 @@ namespace DevExpress.XtraEditors {
         protected abstract void SetItemCheckStateCore(int index, CheckState value);
     }
 
-    /// <summary>A tree view that can check or uncheck a whole branch (CheckBranch) through EnumChildren.</summary>
+    /// <summary>
+    /// A tree view that can check or uncheck a whole branch (CheckBranch) through EnumChildren, and
+    /// filters its items by a search: its provider turns the search text into a criteria over the
+    /// nodes' Text, and ApplyFindFilter hands that criteria to ApplyItemsFilter.
+    /// </summary>
     public partial class DXTreeView : TreeView {
+        public partial class DXTreeViewSearchInfo : SearchInfoBase {
+            public DXTreeViewSearchInfo(string searchText, DevExpress.Data.Filtering.CriteriaOperator criteria) { SearchText = searchText; Criteria = criteria; }
+            public override string SearchText { get; }
+            public DevExpress.Data.Filtering.CriteriaOperator Criteria { get; }
+        }
         public partial class DXTreeViewSearchControlProvider : SearchControlProviderBase {
             public DXTreeViewSearchControlProvider(DXTreeView tree) { Tree = tree; }
             public DXTreeView Tree { get; }
-            /// <summary>No search runs here: no search info.</summary>
-            protected override SearchInfoBase GetCriteriaInfoCore(SearchControlQueryParamsEventArgs args) { return null; }
+            /// <summary>Each word of the search text must be in the node's Text (no words: no criteria).</summary>
+            protected override SearchInfoBase GetCriteriaInfoCore(SearchControlQueryParamsEventArgs args) {
+                var words = new DevExpress.Data.Helpers.FindSearchParser().Parse(args.SearchText);
+                return new DXTreeViewSearchInfo(args.SearchText, DevExpress.Data.Filtering.DxFtsContainsHelper.Create(new[] { "Text" }, words, args.FilterCondition));
+            }
             protected override void DisposeCore() { }
         }
+        public SearchControlProviderBase CreateSearchProvider() { return CreateSearchProviderCore(); }
+        public void ApplyFindFilter(SearchInfoBase searchInfo) { ApplyItemsFilter((searchInfo as DXTreeViewSearchInfo)?.Criteria); }
         protected virtual void EnumChildren(TreeNode node, Action<TreeNode> handler) {
             foreach(TreeNode child in node.Nodes) {
                 handler(child);
@@ -188,8 +202,7 @@ namespace DevExpress.XtraEditors {
         }
         protected virtual void CheckBranch(TreeNode node, bool check) { EnumChildren(node, child => child.Checked = check); }
         protected virtual SearchControlProviderBase CreateSearchProviderCore() { return new DXTreeViewSearchControlProvider(this); }
-        /// <summary>No search runs here (CanFilterItems is false).</summary>
-        protected virtual bool CanFilterItems { get { return false; } }
+        protected virtual bool CanFilterItems { get { return true; } }
         protected virtual void ApplyItemsFilter(DevExpress.Data.Filtering.CriteriaOperator criteria) { }
         protected BorderPainter BorderPainter { get; } = new BorderPainter();
         protected DevExpress.Utils.DPI.ScaleHelper ScaleDPI { get; } = new DevExpress.Utils.DPI.ScaleHelper(1);

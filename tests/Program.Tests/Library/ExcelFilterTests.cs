@@ -126,6 +126,12 @@ namespace Program.Tests.Library
             Assert.Equal("1,3 5:Checked 20:Checked", string.Join(",", tree.GetFilterNode(0).GetNodes().Select(n => n.Value)) + " " + Describe(tree.GetFilterNode(0).GetNodes().First().GetNodes()));
             Interval<DateOnly> january = Assert.Single(tree.GetDateOnlyIntervals());
             Assert.Equal((new DateOnly(2023, 1, 1), new DateOnly(2023, 1, 31)), (january.Begin, january.End));
+            tree.CreateShowAllNode("(Tümü)");
+            Func<string, string> search = text => {
+                tree.ApplyFindFilter(tree.CreateSearchProvider().GetCriteriaInfo(new SearchControlQueryParamsEventArgs { SearchText = text }));
+                return string.Join(" ", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            };
+            Assert.Equal(("2023", "(Tümü)", "(Tümü) 2023 2024 (Boş)"), (search("5"), search("tüm"), search("")));
 
             var times = new object[] { new TimeOnly(8, 15, 30), new TimeOnly(8, 45), new TimeOnly(13, 0) };
             tree = Tree(times, new Interval<TimeOnly>[] { new TimeIntervalHour(new TimeOnly(8, 30)) });
