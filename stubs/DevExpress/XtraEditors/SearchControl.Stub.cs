@@ -23,6 +23,7 @@ namespace DevExpress.Utils {
 
     /// <summary>Turns a query into a search info; disposing lets it drop its client.</summary>
     public abstract partial class SearchControlProviderBase : IDisposable {
+        public SearchInfoBase GetCriteriaInfo(SearchControlQueryParamsEventArgs args) { return GetCriteriaInfoCore(args); }
         protected abstract SearchInfoBase GetCriteriaInfoCore(SearchControlQueryParamsEventArgs args);
         protected abstract void DisposeCore();
         public void Dispose() { DisposeCore(); }
