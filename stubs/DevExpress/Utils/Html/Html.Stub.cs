@@ -139,9 +139,10 @@ namespace DevExpress.Utils.Html {
     }
 
     /// <summary>
-    /// Reads templates into elements, raising a load for each, and turns the mouse over the root's elements into element
-    /// events: down and up on the element under the pointer, a click when the pointer comes up on
-    /// the element it went down on, over and out as it moves between elements.
+    /// Reads templates into elements, raising a load for each, and turns the mouse over the root's
+    /// elements into element events: down and up on the element under the pointer, a click when
+    /// the pointer comes up on the element it went down on, over and out as it moves between
+    /// elements.
     /// </summary>
     public abstract partial class DxHtmlContext {
         DxHtmlElement pressed, hot;
