@@ -219,7 +219,7 @@ public partial class EditCustomer1 : Form
             Application.DoEvents();
             lblResult2.Text = "Sorgulanıyor...";
 
-            if (!String.IsNullOrEmpty(txtName.Text.Trim()) && (!(String.IsNullOrEmpty(txtSurname.Text.Trim())) || CultureInfo.CurrentCulture.CompareInfo.Compare(ddlType.SelectedItem.ToString(), "PERSON", CompareOptions.IgnoreCase | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth) != 0) && (!String.IsNullOrEmpty(ddlSehir.SelectedItem.ToString())))
+            if (!String.IsNullOrEmpty(txtName.Text.Trim()) && (!(String.IsNullOrEmpty(txtSurname.Text.Trim())) || CultureInfo.CurrentCulture.CompareInfo.Compare(((CmbItem2)ddlType.SelectedItem).Value(), "PERSON", CompareOptions.IgnoreCase | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth) != 0) && (!String.IsNullOrEmpty(ddlSehir.SelectedItem.ToString())))
             {
                 btnOk2.Enabled = false;
                 // Limit Kontrolü
@@ -369,6 +369,7 @@ public partial class EditCustomer1 : Form
                 {
                     lblResult2.Text = "";
                     MessageBox.Show("Günük Sorgulama Limitini Aştınız.", "Hata");
+                    btnOk2.Enabled = true;
                     return;
                 }
 

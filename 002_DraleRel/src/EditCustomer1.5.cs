@@ -110,6 +110,7 @@ public partial class EditCustomer1 : Form
 				else
 				{
 					MessageBox.Show("Günük Sorgulama Limitini Aştınız.", "Hata");
+					btnOk3.Enabled = true;
 					return;
 				}
 
@@ -124,6 +125,7 @@ public partial class EditCustomer1 : Form
 		}
 		catch (Exception ex)
 		{
+			btnOk3.Enabled = true;
 			// A connection failure is recognised only by its message text.
 			if (ex.Message.Contains("Unable to connect"))
 			{

@@ -170,8 +170,8 @@ namespace DraleRel
             {
                 if (ddlNoteStatus2.Text.Contains("Kısmi Söz") || ddlNoteStatus2.Text.Contains("Kapama Sözü"))
                 {
-                    // The date counts as unset only when its text is exactly one space.
-                    if (Operators.CompareString(txtPromiseDate.Text, " ", true) != 0 && !string.IsNullOrEmpty(txtPromiseValue.Text))
+                    // The date counts as unset when its text is empty or blank.
+                    if (!string.IsNullOrWhiteSpace(txtPromiseDate.Text) && !string.IsNullOrEmpty(txtPromiseValue.Text))
                     {
                         btnAddNote.Enabled = true;
                     }
@@ -202,7 +202,7 @@ namespace DraleRel
         /// </summary>
         private void CheckCanSavePromise()
         {
-            if (Operators.CompareString(txtPromiseDate2.Text, " ", true) != 0 && !string.IsNullOrEmpty(txtPromiseValue2.Text))
+            if (!string.IsNullOrWhiteSpace(txtPromiseDate2.Text) && !string.IsNullOrEmpty(txtPromiseValue2.Text))
             {
                 btnAddPromise.Enabled = true;
             }

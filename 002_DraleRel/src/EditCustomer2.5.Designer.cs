@@ -318,7 +318,7 @@ namespace DraleRel
                 
                 Application.DoEvents();
                 lblResult2.Text = "";
-                if (!string.IsNullOrEmpty(txtName.Text.Trim()) && (!string.IsNullOrEmpty(txtSurname.Text.Trim()) || Operators.CompareString(ddlType.SelectedItem.ToString(), "PERSON", true) != 0) && !string.IsNullOrEmpty(ddlSehir.SelectedItem.ToString()))
+                if (!string.IsNullOrEmpty(txtName.Text.Trim()) && (!string.IsNullOrEmpty(txtSurname.Text.Trim()) || Operators.CompareString(((CmbItem2)ddlType.SelectedItem).Value(), "PERSON", true) != 0) && !string.IsNullOrEmpty(ddlSehir.SelectedItem.ToString()))
                 {
                     btnOk2.Enabled = false;
                     var connection = new MySqlConnection("server=" + Settings.Default.ServerIp + ";user=asistan;database=phonebook;port=" + Settings.Default.SqlServerPort + ";Connection Timeout=60;password=asistan_db;Character Set=latin5");
@@ -422,6 +422,7 @@ namespace DraleRel
                     else
                     {
                         MessageBox.Show("Günük Sorgulama Limitini Aştınız.","Hata");
+                        btnOk2.Enabled = true;
                         return;
                     }
                     btnOk2.Enabled = true;

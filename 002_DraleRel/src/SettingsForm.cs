@@ -43,6 +43,7 @@ namespace DraleRel
             ddlSipCodec.Text = Properties.Settings.Default.SipCodec;
             chkAlwaysTop.Checked = Properties.Settings.Default.AlwaysTop;
             btnOk.Click += btnOk_Click;
+            btnCancel.Click += btnCancel_Click;
         }
 
         private void AddRow(string caption, Control editor, int top)
@@ -70,6 +71,12 @@ namespace DraleRel
             section.SectionInformation.ForceSave = true;
             config.Save();
             DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
             Close();
         }
     }

@@ -23,6 +23,8 @@ public partial class SmsInfoTckn
 
 	public DateTime StartDate = DateTime.MinValue;
 
+	private static readonly object ClientLock = new();
+
 	public SmsInfoTckn()
 	{
 		InitializeComponent();
@@ -87,6 +89,8 @@ public partial class SmsInfoTckn
 				var obj2 = (HttpWebResponse)obj.GetResponse();
 				var streamReader = new StreamReader(obj2.GetResponseStream());
 				text = streamReader.ReadToEnd();
+				// Closed once read, so that it does not keep one of the connections to the host.
+				obj2.Close();
 				text = text.Replace(" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"TckApi\"", "").Replace("i:", "");
 				var xmlDocument = new XmlDocument();
 				xmlDocument.InnerXml = text;
@@ -103,7 +107,9 @@ public partial class SmsInfoTckn
 			}
 			else
 			{
-				DraleRel.TcSms.ServiceSoapClient serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
+				DraleRel.TcSms.ServiceSoapClient serviceSoapClient;
+				// Mono may fail to build clients from the config on several threads at once.
+				lock (ClientLock) serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
                 var str = "";
                 var val = "<GETMSGHISTORY><TOKEN></TOKEN><USR>" + publicitems.TcknSmsUserName + "</USR><PWD>" + publicitems.TcknSmsPassword + "</PWD><TATYPE>TCKNSMS</TATYPE><C_LIST><CID>" + publicitems.TcknTurkcellCid + "</CID></C_LIST><TA>" + Tckn + "</TA><SDATE>" + StartDate.AddDays(-10.0).ToString("dd.MM.yyyy 00:00:01") + "</SDATE><FDATE>" + StartDate.AddDays(10.0).ToString("dd.MM.yyyy 23:59:00") + "</FDATE><GETMSG>true</GETMSG></GETMSGHISTORY>";
                 str = serviceSoapClient.GETMSGHISTORY(val);
@@ -167,6 +173,8 @@ public partial class SmsInfoTckn
 				var obj2 = (HttpWebResponse)obj.GetResponse();
 				var streamReader = new StreamReader(obj2.GetResponseStream());
 				text = streamReader.ReadToEnd();
+				// Closed once read, so that it does not keep one of the connections to the host.
+				obj2.Close();
 				text = text.Replace(" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"TckApi\"", "").Replace("i:", "");
 				var xmlDocument = new XmlDocument();
 				xmlDocument.InnerXml = text;
@@ -183,7 +191,9 @@ public partial class SmsInfoTckn
 			}
 			else
 			{
-				DraleRel.TcSms.ServiceSoapClient serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
+				DraleRel.TcSms.ServiceSoapClient serviceSoapClient;
+				// Mono may fail to build clients from the config on several threads at once.
+				lock (ClientLock) serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
 				var str2 = "";
 				var val2 = "<GETMSGHISTORY><TOKEN></TOKEN><USR>" + publicitems.TcknSmsUserName + "</USR><PWD>" + publicitems.TcknSmsPassword + "</PWD><TATYPE>TCKNSMS</TATYPE><C_LIST><CID>" + publicitems.TcknVodafoneCid + "</CID></C_LIST><TA>" + Tckn + "</TA><SDATE>" + StartDate.AddDays(-10.0).ToString("dd.MM.yyyy 00:00:01") + "</SDATE><FDATE>" + StartDate.AddDays(10.0).ToString("dd.MM.yyyy 23:59:00") + "</FDATE><GETMSG>true</GETMSG></GETMSGHISTORY>";
 				str2 = serviceSoapClient.GETMSGHISTORY(val2);
@@ -247,6 +257,8 @@ public partial class SmsInfoTckn
 				var obj2 = (HttpWebResponse)obj.GetResponse();
 				var streamReader = new StreamReader(obj2.GetResponseStream());
 				text = streamReader.ReadToEnd();
+				// Closed once read, so that it does not keep one of the connections to the host.
+				obj2.Close();
 				text = text.Replace(" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"TckApi\"", "").Replace("i:", "");
 				var xmlDocument = new XmlDocument();
 				xmlDocument.InnerXml = text;
@@ -263,7 +275,9 @@ public partial class SmsInfoTckn
 			}
 			else
 			{
-				DraleRel.TcSms.ServiceSoapClient serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
+				DraleRel.TcSms.ServiceSoapClient serviceSoapClient;
+				// Mono may fail to build clients from the config on several threads at once.
+				lock (ClientLock) serviceSoapClient = new("ServiceSoap", "http://api2.smartmessage-engage.com/Service.asmx");
 				var str3 = "";
 				var val3 = "<GETMSGHISTORY><TOKEN></TOKEN><USR>" + publicitems.TcknSmsUserName + "</USR><PWD>" + publicitems.TcknSmsPassword + "</PWD><TATYPE>TCKNSMS</TATYPE><C_LIST><CID>" + publicitems.TcknAveaCid + "</CID></C_LIST><TA>" + Tckn + "</TA><SDATE>" + StartDate.AddDays(-10.0).ToString("dd.MM.yyyy 00:00:01") + "</SDATE><FDATE>" + StartDate.AddDays(10.0).ToString("dd.MM.yyyy 23:59:00") + "</FDATE><GETMSG>true</GETMSG></GETMSGHISTORY>";
 				str3 = serviceSoapClient.GETMSGHISTORY(val3);

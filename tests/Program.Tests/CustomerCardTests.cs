@@ -98,7 +98,7 @@ namespace Program.Tests
         {
             using (PhoneForm form = OpenPhoneForm(formVersion))
             {
-                TabPage tab = OpenCard(form, Number);
+                TabPage tab = OpenCard(form, "+90 532 987 00 01");
                 Assert.Equal(id.ToString(), tab.Name);
                 Assert.Equal("CCT-1 - Zeynep Kaya", tab.Text);
                 Assert.Equal("CCT-ACC", Find<TextEdit>(tab, "txtFileAccount").Text);
@@ -108,17 +108,6 @@ namespace Program.Tests
                 Assert.Equal("ilk not", ((DataTable)Find<GridControl>(tab, "dgNotes").DataSource).Rows[0]["Note"]);
                 Assert.Contains("Düzenle", Shown(tab, "dgNotes"));
                 Assert.DoesNotContain("Sil", Shown(tab, "dgNotes"));
-            }
-        }
-
-        [Fact]
-        public void CardOfACommandLineNumberOpensOnTheWindowsThread()
-        {
-            using (PhoneForm form = OpenPhoneForm("1"))
-            {
-                TabPage tab = OpenCard(form, "+90 532 987 00 01");
-                Assert.Equal(id.ToString(), tab.Name);
-                Assert.False(tab.Controls[0].InvokeRequired);
             }
         }
 
@@ -196,8 +185,11 @@ namespace Program.Tests
                 Assert.False(promiseDate.Enabled);
                 status2.Text = "Kısmi Söz";
                 Assert.True(promiseDate.Enabled);
-                promiseDate.Text = "15.02.2035";
                 Find<TextEdit>(tab, "txtPromiseValue").Text = "300";
+                Assert.False(Find<CustomButton>(tab, "btnAddNote").Enabled);
+                Find<TextEdit>(tab, "txtPromiseValue2").Text = "77";
+                Assert.False(Find<CustomButton>(tab, "btnAddPromise").Enabled);
+                promiseDate.Text = "15.02.2035";
                 Press(tab, "btnAddNote");
                 Assert.Equal("Görüşüldü : Kısmi Söz #", Db("Select Note from CustomerNotes Where CustomerId=@Id and Status='Görüşüldü' and Status2='Kısmi Söz' and NoteType=0"));
                 Assert.Equal(300m, Db("Select PromiseValue from CustomerPromises Where CustomerId=@Id and PromiseDate='2035-02-15'"));

@@ -96,13 +96,14 @@ namespace Program.Tests
             SignIn();
             string user = "tc-" + Unique, id = "B-" + Unique;
             Sql("INSERT INTO outside.Accounts VALUES ('barabut', @u, 'pw')", ("@u", user));
-            Sql("INSERT INTO outside.BarabutReports VALUES (@id, 3)", ("@id", id));
+            Sql("INSERT INTO outside.BarabutReports VALUES (@id, 3), (@v, 4), (@a, 5)", ("@id", id), ("@v", "V" + id), ("@a", "A" + id));
             publicitems.TcknSmsUserName = user;
             publicitems.TcknSmsPassword = "pw";
-            var info = new SmsInfoTckn { TProviderId = "1", Tckn = "12345678901", TmsgId = id, StartDate = DateTime.Now };
+            var info = new SmsInfoTckn { TProviderId = "1", Tckn = "12345678901", TmsgId = id, VmsgId = "V" + id, AmsgId = "A" + id, StartDate = DateTime.Now };
             info.Show();
-            WaitFor(() => info.lblTurkcellinfo.Text.StartsWith("İletilen"));
-            Assert.Equal("İletilen Mesaj Sayısı : 3", info.lblTurkcellinfo.Text);
+            Label[] labels = { info.lblTurkcellinfo, info.lblVodafoneInfo, info.lblAveaInfo };
+            WaitFor(() => labels.All(l => l.Text.StartsWith("İletilen")));
+            Assert.Equal(new[] { "İletilen Mesaj Sayısı : 3", "İletilen Mesaj Sayısı : 4", "İletilen Mesaj Sayısı : 5" }, labels.Select(l => l.Text));
             info.Dispose();
         }
 

@@ -149,6 +149,14 @@ namespace Program.Tests
                     Assert.Contains("<value>" + port + "</value>", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
                     Assert.True(Until(() => RegStatus(a) == status), "port " + port + ": " + status);
                 }
+                DialogResult cancelled = DialogResult.None;
+                Answering<SettingsForm>(() => Invoke(a, "lnkIdentifier_LinkClicked", null, null), d =>
+                {
+                    d.btnCancel.PerformClick();
+                    cancelled = d.DialogResult;
+                    d.Close();
+                });
+                Assert.Equal(DialogResult.Cancel, cancelled);
             }
         }
 
