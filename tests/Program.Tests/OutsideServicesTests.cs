@@ -113,14 +113,17 @@ namespace Program.Tests
             SignIn();
             string user = "tc-" + Unique, id = "M-" + Unique;
             Sql("INSERT INTO outside.Accounts VALUES ('smartmessage', @u, 'pw')", ("@u", user));
-            Sql("INSERT INTO outside.SmartMessageHistory VALUES (@id, '12345678901', 'V-CID', NOW(), 'OPN', 'delivered')", ("@id", id));
+            Sql("INSERT INTO outside.SmartMessageHistory VALUES (@id, '12345678901', 'V-CID', NOW(), 'OPN', 'delivered'), (@t, '12345678901', 'T-CID', NOW(), 'OPN', 'delivered'), (@a, '12345678901', 'A-CID', NOW(), 'OPN', 'delivered')", ("@id", id), ("@t", "T" + id), ("@a", "A" + id));
             publicitems.TcknSmsUserName = user;
             publicitems.TcknSmsPassword = "pw";
+            publicitems.TcknTurkcellCid = "T-CID";
             publicitems.TcknVodafoneCid = "V-CID";
-            var info = new SmsInfoTckn { TProviderId = "2", Tckn = "12345678901", VmsgId = id, StartDate = DateTime.Now };
+            publicitems.TcknAveaCid = "A-CID";
+            var info = new SmsInfoTckn { TProviderId = "2", Tckn = "12345678901", VmsgId = id, TmsgId = "T" + id, AmsgId = "A" + id, StartDate = DateTime.Now };
             info.Show();
-            WaitFor(() => info.lblVodafoneInfo.Text == "Mesaj İletildi");
-            Assert.Equal("Mesaj İletildi", info.lblVodafoneInfo.Text);
+            Label[] labels = { info.lblTurkcellinfo, info.lblVodafoneInfo, info.lblAveaInfo };
+            WaitFor(() => labels.All(l => l.Text == "Mesaj İletildi"));
+            Assert.Equal(new[] { "Mesaj İletildi", "Mesaj İletildi", "Mesaj İletildi" }, labels.Select(l => l.Text));
             info.Dispose();
         }
     }
