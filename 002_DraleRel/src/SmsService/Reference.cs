@@ -25,14 +25,6 @@ namespace DraleRel.SmsService {
         
         public SendSmsRequest() {
         }
-        
-        public SendSmsRequest(string UserName, string Password, string Header, string Number, string Message) {
-            this.UserName = UserName;
-            this.Password = Password;
-            this.Header = Header;
-            this.Number = Number;
-            this.Message = Message;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -45,10 +37,6 @@ namespace DraleRel.SmsService {
         public int SendSmsResult;
         
         public SendSmsResponse() {
-        }
-        
-        public SendSmsResponse(int SendSmsResult) {
-            this.SendSmsResult = SendSmsResult;
         }
     }
     
@@ -75,14 +63,6 @@ namespace DraleRel.SmsService {
         
         public SendSmsOneToManyRequest() {
         }
-        
-        public SendSmsOneToManyRequest(string UserName, string Password, string Header, string[] Numbers, string Message) {
-            this.UserName = UserName;
-            this.Password = Password;
-            this.Header = Header;
-            this.Numbers = Numbers;
-            this.Message = Message;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -95,10 +75,6 @@ namespace DraleRel.SmsService {
         public int SendSmsOneToManyResult;
         
         public SendSmsOneToManyResponse() {
-        }
-        
-        public SendSmsOneToManyResponse(int SendSmsOneToManyResult) {
-            this.SendSmsOneToManyResult = SendSmsOneToManyResult;
         }
     }
     
@@ -125,14 +101,6 @@ namespace DraleRel.SmsService {
         
         public SendSmsOneToOneRequest() {
         }
-        
-        public SendSmsOneToOneRequest(string UserName, string Password, string Header, string[] Numbers, string[] Messages) {
-            this.UserName = UserName;
-            this.Password = Password;
-            this.Header = Header;
-            this.Numbers = Numbers;
-            this.Messages = Messages;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -145,10 +113,6 @@ namespace DraleRel.SmsService {
         public int SendSmsOneToOneResult;
         
         public SendSmsOneToOneResponse() {
-        }
-        
-        public SendSmsOneToOneResponse(int SendSmsOneToOneResult) {
-            this.SendSmsOneToOneResult = SendSmsOneToOneResult;
         }
     }
     
@@ -166,11 +130,6 @@ namespace DraleRel.SmsService {
         
         public GetBalanceRequest() {
         }
-        
-        public GetBalanceRequest(string UserName, string Password) {
-            this.UserName = UserName;
-            this.Password = Password;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -183,10 +142,6 @@ namespace DraleRel.SmsService {
         public int GetBalanceResult;
         
         public GetBalanceResponse() {
-        }
-        
-        public GetBalanceResponse(int GetBalanceResult) {
-            this.GetBalanceResult = GetBalanceResult;
         }
     }
     
@@ -210,13 +165,6 @@ namespace DraleRel.SmsService {
         
         public GetReportRequest() {
         }
-        
-        public GetReportRequest(string UserName, string Password, int JobId, long Number) {
-            this.UserName = UserName;
-            this.Password = Password;
-            this.JobId = JobId;
-            this.Number = Number;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -230,37 +178,14 @@ namespace DraleRel.SmsService {
         
         public GetReportResponse() {
         }
-        
-        public GetReportResponse(string GetReportResult) {
-            this.GetReportResult = GetReportResult;
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public interface SmsService2SoapChannel : DraleRel.SmsService.SmsService2Soap, System.ServiceModel.IClientChannel {
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SmsService2SoapClient : System.ServiceModel.ClientBase<DraleRel.SmsService.SmsService2Soap>, DraleRel.SmsService.SmsService2Soap {
         
-        public SmsService2SoapClient() {
-        }
-        
-        public SmsService2SoapClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
         public SmsService2SoapClient(string endpointConfigurationName, string remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public SmsService2SoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public SmsService2SoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -284,44 +209,14 @@ namespace DraleRel.SmsService {
             return base.Channel.SendSmsOneToMany(request);
         }
         
-        public int SendSmsOneToMany(string UserName, string Password, string Header, string[] Numbers, string Message) {
-            DraleRel.SmsService.SendSmsOneToManyRequest inValue = new DraleRel.SmsService.SendSmsOneToManyRequest();
-            inValue.UserName = UserName;
-            inValue.Password = Password;
-            inValue.Header = Header;
-            inValue.Numbers = Numbers;
-            inValue.Message = Message;
-            DraleRel.SmsService.SendSmsOneToManyResponse retVal = ((DraleRel.SmsService.SmsService2Soap)(this)).SendSmsOneToMany(inValue);
-            return retVal.SendSmsOneToManyResult;
-        }
-        
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         DraleRel.SmsService.SendSmsOneToOneResponse DraleRel.SmsService.SmsService2Soap.SendSmsOneToOne(DraleRel.SmsService.SendSmsOneToOneRequest request) {
             return base.Channel.SendSmsOneToOne(request);
         }
         
-        public int SendSmsOneToOne(string UserName, string Password, string Header, string[] Numbers, string[] Messages) {
-            DraleRel.SmsService.SendSmsOneToOneRequest inValue = new DraleRel.SmsService.SendSmsOneToOneRequest();
-            inValue.UserName = UserName;
-            inValue.Password = Password;
-            inValue.Header = Header;
-            inValue.Numbers = Numbers;
-            inValue.Messages = Messages;
-            DraleRel.SmsService.SendSmsOneToOneResponse retVal = ((DraleRel.SmsService.SmsService2Soap)(this)).SendSmsOneToOne(inValue);
-            return retVal.SendSmsOneToOneResult;
-        }
-        
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         DraleRel.SmsService.GetBalanceResponse DraleRel.SmsService.SmsService2Soap.GetBalance(DraleRel.SmsService.GetBalanceRequest request) {
             return base.Channel.GetBalance(request);
-        }
-        
-        public int GetBalance(string UserName, string Password) {
-            DraleRel.SmsService.GetBalanceRequest inValue = new DraleRel.SmsService.GetBalanceRequest();
-            inValue.UserName = UserName;
-            inValue.Password = Password;
-            DraleRel.SmsService.GetBalanceResponse retVal = ((DraleRel.SmsService.SmsService2Soap)(this)).GetBalance(inValue);
-            return retVal.GetBalanceResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
