@@ -190,7 +190,7 @@ namespace DraleRel.SmsService {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         DraleRel.SmsService.SendSmsResponse DraleRel.SmsService.SmsService2Soap.SendSms(DraleRel.SmsService.SendSmsRequest request) {
-            return base.Channel.SendSms(request);
+            return DraleRel.ServiceCall.WithoutSynchronizationContext(() => base.Channel.SendSms(request));
         }
         
         public int SendSms(string UserName, string Password, string Header, string Number, string Message) {

@@ -43,11 +43,33 @@ namespace DraleRel.SorguService {
         }
         
         public System.Data.DataTable CheckNameDt(string UserName, string Password, string FirstName, string LastName, int CityId, string Type, string Opsx, bool ReQuery, string Description) {
-            return base.Channel.CheckNameDt(UserName, Password, FirstName, LastName, CityId, Type, Opsx, ReQuery, Description);
+            return DraleRel.ServiceCall.WithoutSynchronizationContext(() => base.Channel.CheckNameDt(UserName, Password, FirstName, LastName, CityId, Type, Opsx, ReQuery, Description));
         }
         
         public int GetBalance(string UserName, string Password) {
             return base.Channel.GetBalance(UserName, Password);
+        }
+    }
+}
+
+namespace DraleRel {
+
+    /// <summary>
+    /// A SOAP call that the window thread makes and waits for. Under Mono the end of the call is
+    /// handed to the calling thread's synchronization context, which is that waiting window thread, so a
+    /// call whose answer is not there at once (a busy machine) would wait forever; made with no
+    /// context, it ends on a pool thread.
+    /// </summary>
+    internal static class ServiceCall {
+        internal static T WithoutSynchronizationContext<T>(System.Func<T> call) {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
