@@ -55,10 +55,9 @@ namespace DraleRel.SorguService {
 namespace DraleRel {
 
     /// <summary>
-    /// A SOAP call that the window thread makes and waits for. Under Mono the end of the call is
-    /// handed to the calling thread's synchronization context, which is that waiting window thread, so a
-    /// call whose answer is not there at once (a busy machine) would wait forever; made with no
-    /// context, it ends on a pool thread.
+    /// A SOAP call that the window thread makes and waits for. Under Mono such a call, made with the
+    /// window thread's synchronization context, could wait forever on a busy machine; made with no
+    /// context, it ends.
     /// </summary>
     internal static class ServiceCall {
         internal static T WithoutSynchronizationContext<T>(System.Func<T> call) {
